@@ -1,0 +1,46 @@
+using System.Runtime.Remoting;
+using selneRo.UI;
+using UnityEngine;
+using selneRo;
+using selneRo.CodeUpdate;
+using selneRo.Core;
+using selneRo.Core.ExpressionEvaluator;
+using selneRo.Net;
+using selneRo.SceneManagement;
+using selneRo.Unity;
+using selneRo.UI;
+using selneRo.UIInternal;
+using selneRo.Unity3D;
+
+
+/// <summary>
+/// Clan creation panel; the name and description inputs are labels, not UIInput fields.
+/// </summary>
+public class XDataCreateCorpsPanel : XDataNGUIBasePanel
+{
+	public UITexture icon;
+
+	public UILabel nameInput;
+
+	public UILabel descInput;
+
+  public UILabel type;
+
+  public UILabel minHonor;
+
+	#region custom code
+
+	#endregion
+
+	/// <summary>
+	/// Hides the base Awake and binds by type name.
+	/// </summary>
+	new void Awake() { 
+		SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(GetType().Name,base.gameObject); 
+	}
+
+
+	#region extend section
+	// don't change or delete the code below
+	#endregion
+}

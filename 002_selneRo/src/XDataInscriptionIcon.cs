@@ -1,0 +1,47 @@
+using System.Runtime.Remoting;
+using selneRo.UI;
+using UnityEngine;
+using selneRo;
+using selneRo.CodeUpdate;
+using selneRo.Core;
+using selneRo.Core.ExpressionEvaluator;
+using selneRo.Net;
+using selneRo.SceneManagement;
+using selneRo.Unity;
+using selneRo.UI;
+using selneRo.UIInternal;
+using selneRo.Unity3D;
+
+
+/// <summary>
+/// Inscription icon with a frame and a background widget.
+/// </summary>
+public class XDataInscriptionIcon : MonoBehaviour
+{
+  public UITexture IconTexture;
+
+  public UITexture FrameTexture;
+
+  public UIWidget IconBackground;
+
+	#region custom code
+
+	#endregion
+
+	/// <summary>
+	/// new hides no base member on this MonoBehaviour.
+	/// </summary>
+	new void Awake() { 
+		SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(GetType().Name,base.gameObject); 
+	}
+
+	void Start()
+	{
+
+	}
+
+
+	#region extend section
+	// don't change or delete the code below
+	#endregion
+}

@@ -1,0 +1,42 @@
+namespace selneRo.Project.UIScript
+{
+using System.Runtime.Remoting;
+using selneRo.UI;
+using UnityEngine;
+using selneRo;
+using selneRo.CodeUpdate;
+using selneRo.Core;
+using selneRo.Core.ExpressionEvaluator;
+using selneRo.Net;
+using selneRo.SceneManagement;
+using selneRo.Unity;
+using selneRo.UI;
+using selneRo.UIInternal;
+using selneRo.Unity3D;
+
+
+/// <summary>
+/// Root clan panel, the only one of the clan panels inside the UIScript namespace; GetType().Name
+/// still gives the bare class name.
+/// </summary>
+public class XDataCorpsPanel : XDataNGUIBasePanel
+{
+  public GameObject panelRoot;
+
+	#region custom code
+	
+	#endregion
+
+	/// <summary>
+	/// Hides the base Awake and binds by type name.
+	/// </summary>
+	new void Awake() { 
+		SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(GetType().Name,base.gameObject); 
+	}
+
+
+	#region extend section
+	// don't change or delete the code below
+	#endregion
+}
+}

@@ -1,0 +1,56 @@
+namespace selneRo.Project.UIScript
+{
+using System.Runtime.Remoting;
+using selneRo.UI;
+using UnityEngine;
+using selneRo;
+using selneRo.CodeUpdate;
+using selneRo.Core;
+using selneRo.Core.ExpressionEvaluator;
+using selneRo.Net;
+using selneRo.SceneManagement;
+using selneRo.Unity;
+using selneRo.UI;
+using selneRo.UIInternal;
+using selneRo.Unity3D;
+
+/// <summary>
+/// Refresh button with a cooldown label.
+/// </summary>
+public class XDataRoom_RefreshButton : MonoBehaviour
+{
+  public UILabel lbCooldownTime;
+
+  public GameObject objEnabledState;
+
+  public GameObject objDisableState;
+
+  public GameObject objRefreshButton;
+
+  /// <summary>
+  /// Minimum seconds between clicks, 5 by default.
+  /// </summary>
+  public float clickInterval = 5f;
+
+	#region custom code
+
+	#endregion
+
+	/// <summary>
+	/// new hides no base member on this MonoBehaviour.
+	/// </summary>
+	new void Awake() { 
+		SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(GetType().Name,base.gameObject); 
+	}
+
+	void Start()
+	{
+
+	}
+
+
+	#region extend section
+	// don't change or delete the code below
+	#endregion
+}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class XDataHPAlertPanel : XDataNGUIBasePanel
+{
+
+    // Use this for initialization
+    void Awake()
+    {
+        CodeUpdateManager.Instance.bind(this.GetType().Name, this.gameObject);
+    }
+
+    void Start()
+    {
+    }
+}
