@@ -162,7 +162,8 @@ public class CodeUpdateManager : SingletonMonoBehavior<CodeUpdateManager>
 
         if (dic.ContainsKey(typeName))
         {
-            dic[typeName].Add(obj);
+            if (!dic[typeName].Contains(obj))
+                dic[typeName].Add(obj);
         }
         else
         {

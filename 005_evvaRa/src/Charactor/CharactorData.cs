@@ -223,8 +223,8 @@ namespace evvaRa.Charactor
 			// The model path is built from the Model attribute, e.g. "Elf" gives
 			// "Hero/Animations/Elf/character".
 			data.Model				= string.Format("Hero/Animations/{0}/character", strModelPath);
-			// Scale is stored in percent, so 150 becomes 1.5; the default 1.0 yields 0.01.
-			data.Scale				= (float)XMLDataHelper.Parse(node, "Scale", 1.0f) / 100.0f;
+			// Scale is stored in percent, so 150 becomes 1.5; the default 100 yields 1.0.
+			data.Scale				= (float)XMLDataHelper.Parse(node, "Scale", 100.0f) / 100.0f;
 			data.DisplayValue		= (string)XMLDataHelper.Parse(node, "Value", string.Empty);
 			data.SightRange			= (float)XMLDataHelper.Parse(node, "TargetAcquisitionRange", 10.0f);
 			data.AttackRange		= (float)XMLDataHelper.Parse(node, "AttackDistance", 2.0f);

@@ -4,11 +4,11 @@
  */
 using UnityEngine;
 
-namespace cybeZo.Helper
+namespace cybeZo
 {
-    public class DebugUtility
+    public class DevDebug
     {
-        public DebugUtility()
+        public DevDebug()
         {
         }
 

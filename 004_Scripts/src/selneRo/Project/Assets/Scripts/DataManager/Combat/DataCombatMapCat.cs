@@ -16,6 +16,9 @@ namespace selneRo.Project.Assets.Scripts.DataManager.Combat
 		ONE_VS_ONE = 1,
 		TWO_VS_TWO = 2,
 		THREE_VS_THREE = 3,
+		COMBAT_PLAYER_ONE = ONE_VS_ONE,
+		COMBAT_PLAYER_TWO = TWO_VS_TWO,
+		COMBAT_PLAYER_THREE = THREE_VS_THREE,
 	}
 
     /// <summary>
@@ -31,5 +34,11 @@ namespace selneRo.Project.Assets.Scripts.DataManager.Combat
         PVPMATCH3 = 4,      //3V3
         PVPMATCH4 = 5,      //3V3 PRO
         PVPMATCH5 = 6,      //3V3 MOBA
+        COMBAT_MAP_MODE_ONE = PVEMATCH,
+        COMBAT_MAP_MODE_TWO = PVPMATCH1,
+        COMBAT_MAP_MODE_THREE = PVPMATCH2,
+        COMBAT_MAP_MODE_FOUR = PVPMATCH3,
+        COMBAT_MAP_MODE_ARENA = 7,
+        COMBAT_MAP_MODE_LADDER = 8,
     }
 }

@@ -1,0 +1,7 @@
+namespace cybeZo
+{
+    public interface IDisposable2
+    {
+        void Dispose(bool bShouldRecycle);
+    }
+}

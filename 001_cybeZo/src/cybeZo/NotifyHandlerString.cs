@@ -1,0 +1,4 @@
+namespace cybeZo
+{
+    public delegate void NotifyHandlerString(string path);
+}

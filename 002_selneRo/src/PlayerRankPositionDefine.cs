@@ -1,0 +1,4 @@
+// Missing enum of XDataPlayerRankItem.rankPosition.
+public enum PlayerRankPositionDefine
+{
+}

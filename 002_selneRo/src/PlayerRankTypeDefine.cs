@@ -1,0 +1,4 @@
+// Missing enum of XDataPlayerRankType.rankType.
+public enum PlayerRankTypeDefine
+{
+}

@@ -1,0 +1,5 @@
+// Missing enum of XDataTreasureAwardItemType.CurrentType.
+public enum TreasureAwardType
+{
+    Other,
+}

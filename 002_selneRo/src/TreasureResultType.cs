@@ -1,0 +1,5 @@
+// Missing enum of XDataTreasureAwardItemType.CurrentResultType.
+public enum TreasureResultType
+{
+    ManyAward,
+}

@@ -1,0 +1,4 @@
+// Missing enum of XDataUITipsDisplay.type.
+public enum UITipsTypeDefine
+{
+}

@@ -1,0 +1,4 @@
+// Missing enum of XDataWarnDisplay.Type.
+public enum WarnPlaceType
+{
+}

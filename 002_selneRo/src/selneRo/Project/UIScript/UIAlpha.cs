@@ -1,0 +1,9 @@
+// Missing component behind XDataSkillButtonController.buttonAlpha.
+using UnityEngine;
+
+namespace selneRo.Project.UIScript
+{
+    public class UIAlpha : MonoBehaviour
+    {
+    }
+}

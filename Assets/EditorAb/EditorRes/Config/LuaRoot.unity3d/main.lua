@@ -1,0 +1,2 @@
+title = "main"
+return 1 + 1

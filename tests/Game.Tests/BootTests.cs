@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+using selneRo.Project.UIScript;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class BootTests
+{
+    static CodeUpdateManager Boot(bool debug)
+    {
+        Host.Reset();
+        typeof(SingletonMonoBehavior<CodeUpdateManager>).GetProperty("Instance").SetValue(null, null);
+        GameObject go = new GameObject("CodeUpdateManager");
+        go.SetActive(false);
+        CodeUpdateManager mgr = go.AddComponent<CodeUpdateManager>();
+        mgr.LocalCodeForDebug = debug;
+        go.SetActive(true);
+        return mgr;
+    }
+
+    static string[] Logic(GameObject go)
+    {
+        return go.GetComponents<Component>().Select(c => c.GetType().Name).Where(n => n == go.name.Substring(5)).ToArray();
+    }
+
+    static GameObject Holder<T>() where T : Component
+    {
+        GameObject go = new GameObject(typeof(T).Name);
+        go.AddComponent<T>();
+        return go;
+    }
+
+    [Fact]
+    public void HoldersQueuedBeforeLoadAreBoundOnceAfterIt()
+    {
+        Boot(false);
+        GameObject login = Holder<XDataLoginPanel>();
+        GameObject pve = Holder<XDataPVEMode>();
+        GameObject card = Holder<XDataMonthCardItem_UI>();
+        Assert.Empty(Logic(login));
+
+        Assert.True(Host.RunUntil(() => Logic(login).Length > 0, 100));
+        Assert.Equal(new[] { "LoginPanel" }, Logic(login));
+        Assert.Equal(new[] { "PVEMode" }, Logic(pve));
+        Assert.Equal(new[] { "MonthCardItem_UI" }, Logic(card));
+        Assert.Equal("selneRo", login.GetComponents<Component>().Last().GetType().Assembly.GetName().Name);
+    }
+
+    [Fact]
+    public void HolderAfterLoadIsBoundAtOnceAndNeverTwice()
+    {
+        CodeUpdateManager mgr = Boot(false);
+        Host.Frame();
+        Host.Frame();
+        GameObject light = Holder<XDataDeviceLight>();
+        Assert.Equal(new[] { "DeviceLight" }, Logic(light));
+        mgr.bind("XDataDeviceLight", light);
+        Assert.Single(Logic(light));
+    }
+
+    [Fact]
+    public void DebugPathBindsFromLoadedAssemblies()
+    {
+        Assembly.Load("selneRo");
+        Boot(true);
+        GameObject login = Holder<XDataLoginPanel>();
+        Assert.True(Host.RunUntil(() => Logic(login).Length > 0, 100));
+        Assert.Equal(new[] { "LoginPanel" }, Logic(login));
+    }
+
+    [Fact]
+    public void SecondManagerDestroysItselfAndLoadsNothing()
+    {
+        CodeUpdateManager first = Boot(false);
+        GameObject second = new GameObject("again");
+        second.AddComponent<CodeUpdateManager>();
+        Host.Frame();
+        Assert.True(second == null);
+        Assert.Same(first, CodeUpdateManager.Instance);
+    }
+}
