@@ -66,7 +66,12 @@ public class Device {
         return string.Empty;
     }
     public static string getVersion() {
-        return klass.CallStatic<string>("getVersion");
+        if (Application.platform == RuntimePlatform.Android) {
+            return klass.CallStatic<string>("getVersion");
+        } else if (Application.platform == RuntimePlatform.IPhonePlayer) {
+            return _GetVersion();
+        }
+        return string.Empty;
     }
 
     /// <summary>

@@ -23,8 +23,9 @@ public class SysServer {
 		int pos = dataRecv.IndexOf(',');
 		string latitudeStr = dataRecv.Substring(0, pos);
 		string longitudeStr = dataRecv.Substring(pos+1);
-		_latitude = Convert.ToInt32 (latitudeStr);
+		int latitude = Convert.ToInt32 (latitudeStr);
 		_longitude = Convert.ToInt32 (longitudeStr);
+		_latitude = latitude;
 	}
 
 	public static long getLatitude(){

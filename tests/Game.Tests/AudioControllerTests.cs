@@ -8,30 +8,22 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Picks the resource mode through the marker file IsAbMode reads, or an empty data folder; undone on Dispose.
+    // Picks where FS reads (Resources or bundles), or an empty data folder; undone on Dispose.
     sealed class AssetMode : IDisposable
     {
-        readonly string m_marker = Application.dataPath + "/EditorAb/Tmp/IsNotAbMode.txt", m_dataPath = Application.dataPath;
-        readonly bool m_had;
+        readonly string m_dataPath = Application.dataPath;
+        readonly bool m_ab = FS.IS_AB;
 
         public AssetMode(bool ab, bool emptyData = false)
         {
-            m_had = File.Exists(m_marker);
+            FS.IS_AB = ab;
             if (emptyData) Application.dataPath = Directory.CreateTempSubdirectory("nodata").FullName;
-            Mark(Application.dataPath + "/EditorAb/Tmp/IsNotAbMode.txt", !ab);
-        }
-
-        static void Mark(string file, bool on)
-        {
-            if (!on) { File.Delete(file); return; }
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, "");
         }
 
         public void Dispose()
         {
             Application.dataPath = m_dataPath;
-            Mark(m_marker, m_had);
+            FS.IS_AB = m_ab;
         }
     }
 
@@ -104,7 +96,8 @@ namespace Game.Tests
                 audio.PlayAudio(4, b);
                 audio.PlayAudio(3);
                 Assert.Equal((false, false, false), (a.isPlaying, b.isPlaying, slot[2].isPlaying));
-                Assert.True(Host.RunUntil(() => a.isPlaying && b.isPlaying && slot[2].isPlaying, 60));
+                Host.RunUntil(() => a.isPlaying && b.isPlaying && slot[2].isPlaying, 60);
+                Assert.Equal((true, true, true), (a.isPlaying, b.isPlaying, slot[2].isPlaying));
                 Assert.Equal(("wind", "wind"), (a.clip.name, b.clip.name));
 
                 audio.StopAudioSound();

@@ -9,11 +9,11 @@ public class BundleVersionTests
     static string s_shipped = Application.dataPath;
 
     // Starts AbResMgr as CodeUpdateManager.Awake does, on a fresh persistent folder holding localXml (if any).
-    internal static ABDependenceDataMgr Boot(string localXml, string dataPath = null)
+    internal static ABDependenceDataMgr Boot(string localXml, string dataPath = null, string persistent = null)
     {
         Host.Reset();
         Application.dataPath = dataPath ?? s_shipped;
-        Application.persistentDataPath = Directory.CreateTempSubdirectory("abv").FullName;
+        Application.persistentDataPath = persistent ?? Directory.CreateTempSubdirectory("abv").FullName;
         if (localXml != null) File.WriteAllText(ABDependenceDataMgr.LocalUpdateXml(), localXml);
         TSingleton<ABDependenceDataMgr>.Destory();
         new GameObject("CodeUpdateManager").AddComponent<AbResMgr>();

@@ -1,4 +1,5 @@
 using System.Xml;
+using cybeZo;
 using cybeZo.Helper;
 using UnityEngine;
 using Xunit;
@@ -10,7 +11,7 @@ namespace Game.Tests
         static GameObject Child(GameObject parent, string name)
         {
             var go = new GameObject(name);
-            go.transform.parent = parent.transform;
+            go.transform.SetParent(parent.transform, false);
             return go;
         }
 
@@ -32,14 +33,20 @@ namespace Game.Tests
         public void HeroTreeBoundsFindChildrenAndLayers()
         {
             Host.Reset();
-            var hero = new GameObject("Hero");
+            GameObject hero;
+            using (new AssetMode(false))
+            {
+                hero = (GameObject)selneRoObjectUtility.CreatResourceInstance("Pool/Crate", new Vector3(1, 0, 1));
+                Assert.NotSame(FS.Load("Pool/Crate"), hero);
+            }
+            Assert.Equal(new Vector3(1, 0, 1), hero.transform.position);
+            hero.name = "Hero";
             CapsuleCollider cap = hero.AddComponent<CapsuleCollider>();
             cap.radius = 0.6f;
             cap.height = 2f;
             GameObject body = Child(hero, "Body");
             GameObject weapon = Child(body, "Weapon_R");
             Child(hero, "Weapon_R");                      // later in child order than the one under Body
-            hero.transform.position = new Vector3(1, 0, 1);
 
             Assert.Same(weapon.transform, selneRoObjectUtility.FindTransform(hero.transform, "Weapon_R"));
             Assert.Same(hero.transform, selneRoObjectUtility.FindTransform(hero.transform, "Hero"));
@@ -74,6 +81,10 @@ namespace Game.Tests
         public void BoundFallbacksAndDistances()
         {
             Host.Reset();
+            using (new AssetMode(false))
+            {
+                Assert.Null(selneRoObjectUtility.CreatResourceInstance("Pool/Nothing"));
+            }
             Assert.Equal(0.5f, selneRoObjectUtility.GetBoundRaidus(new GameObject("none")));
             var ball = new GameObject("ball");
             ball.AddComponent<SphereCollider>().radius = 1.5f;

@@ -224,8 +224,7 @@ namespace galvaTra.Audio
 
         #region   AB包資源加載的時候播放聲音使用
         /// <summary>
-        /// Returns the first match only, so with several requests for one resource the earliest
-        /// saved settings are used.
+        /// Returns the first match, the oldest request still waiting for this resource.
         /// </summary>
         AudioPlayInfo getAudioPlayInfo(string res)
         {
@@ -256,6 +255,7 @@ namespace galvaTra.Audio
             AudioPlayInfo audioPlayInfo = getAudioPlayInfo(strPath);
             if (audioPlayInfo != null)
             {
+                m_listAudioPlayInfo.Remove(audioPlayInfo);
                 if (audioPlayInfo.source == null)
                 {
                     PlayLoopSound(clip, audioPlayInfo.volume, audioPlayInfo.sourceID);
@@ -283,6 +283,7 @@ namespace galvaTra.Audio
             AudioPlayInfo audioPlayInfo = getAudioPlayInfo(resName);
             if (audioPlayInfo != null)
             {
+                m_listAudioPlayInfo.Remove(audioPlayInfo);
                 // 播放聲音
                 if (audioPlayInfo.source == null)
                 {
@@ -522,6 +523,7 @@ namespace galvaTra.Audio
                 source.clip = clip;
                 // Unlike the slot overload, this volume is not scaled by SoundVolume.
                 source.volume = volume;
+                source.loop = true;
                 source.Play();
             }
 
@@ -537,7 +539,7 @@ namespace galvaTra.Audio
             if (m_data == null)
             {
                 m_data = FS.LoadConfigInstance("configs/Sound/SoundDataObject") as SoundDataObject;
-                m_data.Init();
+                if (null != m_data) m_data.Init();
             }
         }
 

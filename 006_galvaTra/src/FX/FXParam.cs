@@ -18,10 +18,6 @@ namespace galvaTra.FX
         public int iQuality = 2;
         public OnAttachToParent onAttachToParent = null;
 
-        /// <summary>
-        /// Clear leaves onAttachToParent untouched, so a recycled param can carry over a callback
-        /// from an earlier use.
-        /// </summary>
         public void Clear()
         {
             loc = Vector3.zero;
@@ -31,6 +27,7 @@ namespace galvaTra.FX
             fAnimSpeed = 1f;
             iScale = 100;
             iQuality = 2;
+            onAttachToParent = null;
         }
 
         public delegate void OnAttachToParent(GameObject sfxObj);

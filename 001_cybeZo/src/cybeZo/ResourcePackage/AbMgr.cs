@@ -228,7 +228,8 @@ namespace cybeZo.ResourcePackage
             pkg.assetBundleResponds(pkg);
             // Unload(false) frees the bundle but keeps assets already loaded from it, so the
             // callback must load everything it needs during the call.
-            pkg.Bundle.Unload(false);
+            if (pkg.Bundle != null)
+                pkg.Bundle.Unload(false);
             yield return www;
             // Dequeuing here and calling LoadNext keeps the queue moving; the next package starts
             // only after this one finishes.

@@ -22,7 +22,7 @@ namespace galvaTra.MemCache.AssetBundleManager
 		#if UNITY_ANDROID
 		"jar:file://" + Application.dataPath + "/!/assets/";
 		#else
-		string.Format("jar:file://{0}/!/assets/", Application.dataPath);
+		string.Format("{0}/assets/", Application.dataPath);
 		#endif
 		#endif
 		#endif

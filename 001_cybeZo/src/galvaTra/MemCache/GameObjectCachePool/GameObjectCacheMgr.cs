@@ -42,6 +42,7 @@ namespace galvaTra.MemCache.GameObjectCachePool
                 item.Value.Dispose();
             }
             m_dicPool.Clear();
+            m_dicObjectMap.Clear();
 
             cybeZo.FS.UnloadUnusedAssets();
             GC.Collect();

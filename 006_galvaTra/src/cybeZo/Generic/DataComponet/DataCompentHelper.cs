@@ -7,23 +7,9 @@ namespace cybeZo.Generic.DataComponet
    /// </summary>
    public class DataCompentHelper
     {
-        /// <summary>
-        /// Set by the three-argument CreatDataComponet and shared by every component from it, so a
-        /// later call changes results for earlier ones.
-        /// </summary>
-        private static int m_iBaseValue = 0;
-
         public static int CalulatValueByAdd(int iBaseValue, int iCurrValue, int iCalulatValue)
         {
             return iCalulatValue;
-        }
-
-        public static int CalulatBaseValueByBasicRat(int iBaseValue, int iCurrValue, int iCalulatValue)
-        { 
-           // Uses the stored base, not the argument; with base 200 and a value of 15, 200 * 15 /
-           // 100 = 30.
-           int iRetValue = m_iBaseValue * iCalulatValue / 100;
-           return iRetValue;
         }
 
         public static int CalulatValueByBasicRat(int iBaseValue, int iCurrValue, int iCalulatValue)
@@ -62,10 +48,9 @@ namespace cybeZo.Generic.DataComponet
 
         public static DataValueComponet CreatDataComponet(int type, int iCalulatValue, int iBase)
         {
-            m_iBaseValue = iBase;
             if (type == (int)AttributeModifierData.MODIFIER_MODIFY_TYPE.BASIC_VALUE_RAT)
             {
-                return DataValueComponet.AutoCreate(CalulatBaseValueByBasicRat, iCalulatValue, 1);
+                return DataValueComponet.AutoCreate((b, c, v) => CalulatValueByBasicRat(iBase, c, v), iCalulatValue, 1);
             }
             return null;
         }
