@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using selneRo.Project.UIScript;
+using galvaTra.Audio;
 
 static class Program
 {
@@ -16,6 +17,14 @@ static class Program
 
         GameObject boot = new GameObject("CodeUpdateManager");
         boot.AddComponent<CodeUpdateManager>();
+
+        GameObject sound = new GameObject("SoundController");
+        sound.tag = "SoundController";
+        for (int i = 0; i < 4; ++i)
+        {
+            sound.AddComponent<AudioSource>();
+        }
+        sound.AddComponent<AudioControllerDelegate>();
 
         GameObject uiRoot = new GameObject("UI Root");
         GameObject[] holders =
@@ -34,7 +43,25 @@ static class Program
         {
             Console.WriteLine(go.name + ": " + string.Join(", ", go.GetComponents<Component>().Select(c => c.GetType().Name)));
         }
-        return holders.Concat(new[] { late }).All(IsBound) ? 0 : 1;
+
+        AbMgr.ABDependenceDataMgr versions = cybeZo.TSingleton<AbMgr.ABDependenceDataMgr>.GetInstance();
+        Host.RunUntil(() => versions.inOk, 300);
+        Console.WriteLine("update list: version " + versions.CurUpdateListVer + ", inOk " + versions.inOk);
+
+        // The game code asks for the data bundles at start; the sound config comes from them.
+        bool dataLoaded = false;
+        AbMgr.AbResMgr.Instance().LoadDataResAb(delegate(string s) { dataLoaded = true; }, false);
+        Host.RunUntil(() => dataLoaded, 300);
+        Console.WriteLine("data bundles: " + string.Join(", ", cybeZo.FS.m_ResourceABs.Where(ab => ab != null).Select(ab => ab.name)));
+
+        AudioController audio = cybeZo.TSingleton<AudioController>.GetInstance();
+        bool config = audio.SoundData != null;
+        Console.WriteLine("audio controller: enabled " + audio.enabled + ", sources " + audio.SourceCount + ", config " + config);
+        audio.PlayBackSound(1);
+        AudioSource music = sound.GetComponents<AudioSource>()[0];
+        Host.RunUntil(() => music.isPlaying, 300);
+        Console.WriteLine("music: " + (music.clip != null ? music.clip.name : "none") + ", playing " + music.isPlaying);
+        return holders.Concat(new[] { late }).All(IsBound) && versions.inOk && config ? 0 : 1;
     }
 
     static GameObject Holder<T>(GameObject parent) where T : Component

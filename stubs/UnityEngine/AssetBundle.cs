@@ -45,6 +45,7 @@ namespace UnityEngine
             }
             m_loaded.Clear();
             m_dir = null;
+            DestroyImmediate(this);
         }
 
         // One asset object per file, as long as it fits the requested type.

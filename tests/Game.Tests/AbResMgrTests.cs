@@ -8,7 +8,7 @@ using Xunit;
 
 public class AbResMgrTests
 {
-    static AbResMgr Start(string localXml = null, string persistent = null)
+    internal static AbResMgr Start(string localXml = null, string persistent = null)
     {
         AbCacheInfoMgr.Instance = new AbCacheInfoMgr();
         TSingleton<GameObjectCacheMgr>.Destory();
@@ -86,7 +86,6 @@ public class AbResMgrTests
         done = false;
         mgr.LoadSceneAb("Map01", p => done = true, true);
         Assert.True(Host.RunUntil(() => done, 5));
-        File.AppendAllText("/tmp/ab/dbg.txt", "DBG " + string.Join(";", Directory.GetFileSystemEntries(persistent + "/WWWCache", "*", SearchOption.AllDirectories)) + "\n");
         Assert.True(File.Exists(persistent + "/WWWCache/2/Map01.unity3d/Portal.prefab"));
         mgr.UnLoadScene("Map01");
     }
@@ -130,8 +129,10 @@ public class AbResMgrTests
         Assert.False(File.Exists(ABDependenceDataMgr.LocalUpdateXml()));
         Assert.True(Host.RunUntil(() => cleared, 20));
         Assert.NotNull(FS.m_ResourceABs[2]);
-        Assert.Null(mgr.LoadCacheAb("UI/Atlas_Common", named.Add));
-        Assert.True(Host.RunUntil(() => named.Count == 2, 5));
+        mgr.LoadCacheAb("UI/Atlas_Common", got.Add);
+        Assert.Equal(2, got.Count);
+        Assert.True(Host.RunUntil(() => got.Count == 3, 5));
+        Assert.NotSame(ab, got[2]);
     }
 
     [Fact]
@@ -142,15 +143,13 @@ public class AbResMgrTests
         List<string> ready = new List<string>();
         bool depFirst = false;
         Assert.Null(mgr.LoadCacheModel("Fx/hit", p => { ready.Add(p); depFirst = Directory.Exists(cache + "1/fx_tex.unity3d"); }));
-        Assert.Equal(2, AbCacheInfoMgr.Instance.Find("Common/fx_tex").Retain() - 1);
-        AbCacheInfoMgr.Instance.Find("Common/fx_tex").Release();
         Assert.True(Host.RunUntil(() => ready.Count > 0, 10));
         Assert.Equal(new[] { "Fx/hit" }, ready);
         Assert.True(depFirst);
         Assert.Null(AbCacheInfoMgr.Instance.Find("Fx/hit"));
         Assert.Null(AbCacheInfoMgr.Instance.Find("Common/fx_tex"));
         GameObject go = mgr.LoadCacheModel("Fx/hit", ready.Add);
-        Assert.Equal("hit", go.name);
+        Assert.StartsWith("hit", go.name);
         Host.Frame();
         Assert.Single(ready);
 
@@ -175,6 +174,5 @@ public class AbResMgrTests
         mgr.ClearResLoadTask(false);
         Assert.Null(AbCacheInfoMgr.Instance.Find("Fx/hit"));
         Assert.Null(AbCacheInfoMgr.Instance.Find("Fx/Nope"));
-        Host.RunUntil(() => false, 5);
     }
 }

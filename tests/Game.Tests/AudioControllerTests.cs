@@ -61,7 +61,6 @@ namespace Game.Tests
                 Assert.False(slot[3].isPlaying);
 
                 AudioSource own = new GameObject("hero").AddComponent<AudioSource>();
-                audio.ActorVolume = 0.7f;
                 audio.PlayAudio(4, own);
                 Assert.Equal(("wind", true, true), (own.clip.name, own.loop, own.isPlaying));
                 audio.StopAudioSound(own, 2);
@@ -72,6 +71,8 @@ namespace Game.Tests
                 audio.StopAudioSound();
                 Assert.False(slot[2].isPlaying);
                 Assert.True(slot[1].isPlaying);
+                audio.PlayAudio(4);
+                Assert.Equal(("wind", true), (slot[1].clip.name, slot[1].loop));
                 audio.StopLoopSound();
                 audio.StopBackSound();
                 Assert.False(slot[0].isPlaying || slot[1].isPlaying);
@@ -94,12 +95,14 @@ namespace Game.Tests
                 AudioSource a = new GameObject("a").AddComponent<AudioSource>(), b = new GameObject("b").AddComponent<AudioSource>();
                 audio.PlayAudio(4, a);
                 audio.PlayAudio(4, b);
-                audio.PlayAudio(3);
-                Assert.Equal((false, false, false), (a.isPlaying, b.isPlaying, slot[2].isPlaying));
-                Host.RunUntil(() => a.isPlaying && b.isPlaying && slot[2].isPlaying, 60);
-                Assert.Equal((true, true, true), (a.isPlaying, b.isPlaying, slot[2].isPlaying));
-                Assert.Equal(("wind", "wind"), (a.clip.name, b.clip.name));
+                audio.PlayBackSound(1);
+                Assert.Equal((false, false, false), (a.isPlaying, b.isPlaying, slot[0].isPlaying));
+                Host.RunUntil(() => a.isPlaying && b.isPlaying && slot[0].isPlaying, 60);
+                Assert.Equal(("wind", "wind", "battle"), (a.clip?.name, b.clip?.name, slot[0].clip?.name));
 
+                audio.PlayAudio(3);
+                Assert.False(slot[2].isPlaying);
+                Assert.True(Host.RunUntil(() => slot[2].isPlaying, 60));
                 audio.StopAudioSound();
                 audio.PlayAudio(3);
                 Assert.True(slot[2].isPlaying);

@@ -6,7 +6,7 @@ using Xunit;
 
 public class BundleVersionTests
 {
-    static string s_shipped = Application.dataPath;
+    static readonly string s_shipped = Path.Combine(System.AppContext.BaseDirectory, "Assets");
 
     // Starts AbResMgr as CodeUpdateManager.Awake does, on a fresh persistent folder holding localXml (if any).
     internal static ABDependenceDataMgr Boot(string localXml, string dataPath = null, string persistent = null)

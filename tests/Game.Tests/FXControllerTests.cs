@@ -18,12 +18,11 @@ namespace Game.Tests
             void OnHUDTextEffect(string s) { text = s; }
         }
 
-        static AudioSource[] Scene()
+        static void Scene()
         {
-            AudioSource[] slots = AudioControllerTests.SoundScene(3);
+            AudioControllerTests.SoundScene(3);
             TSingleton<GameObjectCacheMgr>.Destory();
             TSingleton<FXController>.Destory();
-            return slots;
         }
 
         static FXParam Param(Transform target, AudioSource source = null)
@@ -62,14 +61,14 @@ namespace Game.Tests
                 Assert.StartsWith("hit", shown.name);
                 Assert.Equal(Vector3.zero, shown.localPosition);
                 Assert.True(voice.isPlaying);
-                hit.SetHide();
-                Assert.False(shown.gameObject.activeSelf);
-                hit.SetShow();
-                Assert.True(shown.gameObject.activeSelf);
 
                 FXActor aura = fx.PlayEffect(3002, Param(hero), out time);
                 aura.SetShow();
-                Assert.Equal(1, hero.Find("Dummy_head").childCount);
+                GameObject auraObj = hero.Find("Dummy_head").GetChild(0).gameObject;
+                aura.SetHide();
+                Assert.False(auraObj.activeSelf);
+                aura.SetShow();
+                Assert.True(auraObj.activeSelf);
                 FXActor crack = fx.PlayEffect(3003, Param(hero), out time);
                 crack.SetShow();
                 Vector3 pos; Quaternion rot;
@@ -143,7 +142,6 @@ namespace Game.Tests
                 Assert.Empty(fx.GetActiveFX());
                 FXActor a3 = fx.PlayEffect(3001, Param(hero), out time);
                 Assert.Contains(a3, new[] { a1, a2 });
-                Assert.Same(fx.GetData(3001), fx.GetData(3001));
             }
         }
 

@@ -9,12 +9,14 @@ namespace Game.Tests
     // Pool data: Assets/Resources/Pool/*.prefab, read through FS from Resources.
     public class ObjectPoolTests : IDisposable
     {
-        readonly AssetMode m_mode = new AssetMode(false);
+        readonly AssetMode m_mode;
         readonly GameObjectCacheMgr m_mgr;
 
         public ObjectPoolTests()
         {
             Host.Reset();
+            Application.dataPath = AppContext.BaseDirectory + "Assets";
+            m_mode = new AssetMode(false);
             TSingleton<GameObjectCacheMgr>.Destory();
             m_mgr = GameObjectCacheMgr.GetInstance();
         }

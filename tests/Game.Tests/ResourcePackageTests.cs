@@ -13,7 +13,7 @@ namespace Game.Tests
     public class ResourcePackageTests : IDisposable
     {
         static readonly string s_data = Path.Combine(Path.GetTempPath(), "pkg-test-data");
-        readonly string m_assets = AppContext.BaseDirectory + "Assets";
+        readonly string m_assets = AppContext.BaseDirectory + "Assets", m_persistent = Application.persistentDataPath;
         readonly List<string> m_got = new List<string>();
         readonly List<int> m_frames = new List<int>();
         readonly AssetBundleManager m_mgr;
@@ -24,7 +24,7 @@ namespace Game.Tests
             if (Directory.Exists(s_data)) Directory.Delete(s_data, true);
             foreach (string f in Directory.GetFiles(m_assets + "/StreamingAssets", "*", SearchOption.AllDirectories))
             {
-                string to = s_data + "/StreamingAssets" + f.Substring(m_assets.Length + 16);
+                string to = Path.Combine(s_data, Path.GetRelativePath(m_assets, f));
                 Directory.CreateDirectory(Path.GetDirectoryName(to));
                 File.Copy(f, to);
             }
@@ -35,7 +35,9 @@ namespace Game.Tests
 
         public void Dispose()
         {
+            Directory.Delete(Application.persistentDataPath, true);
             Application.dataPath = m_assets;
+            Application.persistentDataPath = m_persistent;
         }
 
         void Queue(string key)

@@ -1,6 +1,4 @@
 using cybeZo;
-using evvaRa.TriggerEvent;
-using evvaRa.TriggerTag;
 using galvaTra.TriggerEvent;
 using galvaTra.TriggerTag;
 using Xunit;

@@ -293,8 +293,8 @@ namespace AbMgr
                     prefix = m_dirResOut;
                     if (prefix.StartsWith(FILE_PREFIX))
                     {
-                        string tt = prefix + assetName + ".unity3d";
-                        if (!File.Exists(tt))
+                        string tt = (prefix + assetName + ".unity3d").Substring(FILE_PREFIX.Length);
+                        if (!File.Exists(tt) && !Directory.Exists(tt))
                         {
                             prefix = null;
                         }
@@ -382,15 +382,14 @@ namespace AbMgr
         }
 
         /// <summary>
-        /// The directory comes from cacheDir, and the version is looked up under the bare scene
-        /// path, not under the "Level/" name.
+        /// The directory and the version are both looked up under the "Level/" name.
         /// </summary>
         IEnumerator loadScene(string path, NotifyHandlerString callBack, bool allowSceneActivation)
         {
             string dir = cacheDir("Level/" + path);
             string pathScene = dir + "Level/" + path + ".unity3d";
 
-            WWW www = WWW.LoadFromCacheOrDownload(pathScene, TSingleton<ABDependenceDataMgr>.GetInstance().GetResVer(path));
+            WWW www = WWW.LoadFromCacheOrDownload(pathScene, TSingleton<ABDependenceDataMgr>.GetInstance().GetResVer("Level/" + path));
 
             yield return www;
 
@@ -505,13 +504,14 @@ namespace AbMgr
             if (m_dictSound.ContainsKey(key))
             {
                 m_dictSound[key].listCallBack.Add(callBack);
+                m_dictSound[key].listPath.Add(path);
                 return false;
             }
             else
             {
                 AbResMgr.AbSoundInfo pABInfo = new AbResMgr.AbSoundInfo();
                 pABInfo.listCallBack.Add(callBack);
-                pABInfo.assetName = getSoundAssetName(path);
+                pABInfo.listPath.Add(path);
                 m_dictSound.Add(key, pABInfo);
                 pABInfo = null;
                 return true;
@@ -528,14 +528,15 @@ namespace AbMgr
             {
                 for (int i = 0; i < m_dictSound[key].listCallBack.Count; ++i)
                 {
-                    AudioClip audio = ab.Load(m_dictSound[key].assetName, typeof(AudioClip)) as AudioClip;
+                    string clipPath = m_dictSound[key].listPath[i];
+                    AudioClip audio = ab.Load(getSoundAssetName(clipPath), typeof(AudioClip)) as AudioClip;
                     if (audio == null)
                     {
-                        Debug.LogError("AbResMgr::UnloadSoundRes :not found res:" + m_dictSound[key].assetName);
+                        Debug.LogError("AbResMgr::UnloadSoundRes :not found res:" + clipPath);
                     }
                     else
                     {
-                        m_dictSound[key].listCallBack[i].Invoke(path, audio);
+                        m_dictSound[key].listCallBack[i].Invoke(clipPath, audio);
                     }
                 }
                 ab.Unload(false);
@@ -788,11 +789,11 @@ namespace AbMgr
         }
 
         /// <summary>
-        /// Holds the clip name inside the bundle and every callback waiting on that bundle.
+        /// Holds every callback waiting on that bundle and the clip path each one asked for.
         /// </summary>
         private class AbSoundInfo
         {
-            public string assetName;
+            public List<string> listPath = new List<string>();
             public List<NotifyHandlerAudioClip> listCallBack = new List<NotifyHandlerAudioClip>();
         }
         /// <summary>
