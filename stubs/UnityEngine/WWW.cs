@@ -1,4 +1,4 @@
-// Stands in for UnityEngine.WWW: reads file:// URLs and plain paths from disk at construction; bundle folders give an AssetBundle.
+// Stands in for UnityEngine.WWW: reads file:// URLs and plain paths from disk at construction, done on the next frame; bundle folders give an AssetBundle.
 using System;
 using System.IO;
 using System.Text;
@@ -21,10 +21,12 @@ namespace UnityEngine
             else if (File.Exists(path)) bytes = File.ReadAllBytes(path);
             else if (Directory.Exists(path) && path.EndsWith(".unity3d", StringComparison.OrdinalIgnoreCase)) m_bundleDir = path;
             else error = "Couldn't open file " + path;
-            isDone = true;
+            m_frame = Time.frameCount;
         }
 
-        public bool isDone { get; private set; }
+        // Read at construction, but done only from the next frame on, as a download is.
+        readonly int m_frame;
+        public bool isDone { get { return Time.frameCount > m_frame; } }
         public string error { get; private set; }
         public byte[] bytes { get; private set; }
 

@@ -8,8 +8,14 @@ using selneRo.Project.UIScript;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class BootTests
+public class BootTests : IDisposable
 {
+    // The manager's update-list load outlives no scene in the game; let it finish before the next test.
+    public void Dispose()
+    {
+        Host.RunUntil(() => cybeZo.TSingleton<AbMgr.ABDependenceDataMgr>.GetInstance().inOk, 20);
+    }
+
     static CodeUpdateManager Boot(bool debug)
     {
         Host.Reset();
