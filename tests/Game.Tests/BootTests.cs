@@ -5,6 +5,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 using selneRo.Project.UIScript;
+using selneRo.Project.Assets.Scripts.DataManager.Combat;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -54,6 +55,19 @@ public class BootTests : IDisposable
         Assert.Equal(new[] { "PVEMode" }, Logic(pve));
         Assert.Equal(new[] { "MonthCardItem_UI" }, Logic(card));
         Assert.Equal("selneRo", login.GetComponents<Component>().Last().GetType().Assembly.GetName().Name);
+    }
+
+    [Fact]
+    public void BattleModeHoldersBindOnceThoughBaseAndOverrideBothBind()
+    {
+        Boot(false);
+        Type[] modes = { typeof(XDataPVEMode), typeof(XDataPVPOneMode), typeof(XDataPVPTwoMode), typeof(XDataPVPThreeMode),
+            typeof(XDataGodMode), typeof(XDataTianTiMode), typeof(XDataRoomMode), typeof(XDataModeType) };
+        GameObject[] holders = modes.Select(t => { GameObject go = new GameObject(t.Name); go.AddComponent(t); return go; }).ToArray();
+        Assert.True(Host.RunUntil(() => Logic(holders[0]).Length > 0, 100));
+        Assert.All(holders, go => Assert.Single(Logic(go)));
+        Assert.Equal(CombatMapMode.PVEMATCH, holders[0].GetComponent<XDataPVEMode>().mapMode);
+        Assert.Equal(CombatPlayerNumberMode.THREE_VS_THREE, holders[3].GetComponent<XDataPVPThreeMode>().playerNum);
     }
 
     [Fact]
