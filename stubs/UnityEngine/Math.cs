@@ -1,4 +1,4 @@
-// Stands in for Unity's math value types: Vector2/3/4, Quaternion, Mathf, Random, Color, Keyframe, AnimationCurve, LayerMask.
+// Stands in for Unity's math value types: Vector2/3, Quaternion, Mathf, Random, Color, Keyframe, AnimationCurve, LayerMask.
 using System;
 
 namespace UnityEngine
@@ -132,22 +132,6 @@ namespace UnityEngine
         public override string ToString()
         {
             return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z);
-        }
-    }
-
-    public struct Vector4
-    {
-        public float x;
-        public float y;
-        public float z;
-        public float w;
-
-        public Vector4(float x, float y, float z, float w)
-        {
-            this.x = x;
-            this.y = y;
-            this.z = z;
-            this.w = w;
         }
     }
 
