@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Reflection;
@@ -141,52 +140,15 @@ namespace com.dw.Unity
             return s_qrRet != null && !string.IsNullOrEmpty(s_qrRet[0]) ? 1 : 0;
         }
 
-        // Writes the URL's QR code as a dim x dim PNG (larger if the code needs it), module size rounded down, centred.
+        // Writes the URL's QR code as a PNG made by the QRCoder package, whole pixels per module, as near dim x dim as that gives.
         public static string createQRImage(string url, int dim)
         {
             if (dim < 0) throw new ArgumentException("java.lang.IllegalArgumentException: Requested dimensions are too small: " + dim);
-            var m = new QRCoder.QRCodeGenerator().CreateQrCode(url, QRCoder.QRCodeGenerator.ECCLevel.M).ModuleMatrix;
-            int n = m.Count, size = Math.Max(dim, n), scale = size / n, pad = (size - n * scale) / 2;
-            byte[] raw = new byte[size * (size + 1)];
-            for (int y = 0; y < size; y++)
-            {
-                for (int x = 0; x < size; x++)
-                {
-                    int mx = (x - pad) / scale, my = (y - pad) / scale;
-                    bool dark = x >= pad && y >= pad && mx < n && my < n && m[my][mx];
-                    raw[y * (size + 1) + 1 + x] = dark ? (byte)0 : (byte)255;
-                }
-            }
+            QRCoder.QRCodeData data = new QRCoder.QRCodeGenerator().CreateQrCode(url, QRCoder.QRCodeGenerator.ECCLevel.M);
+            int scale = Math.Max(1, (int)Math.Round((double)dim / data.ModuleMatrix.Count));
             string path = Path.Combine(Application.persistentDataPath, "qrcode.png").Replace('\\', '/');
-            using (FileStream f = File.Create(path))
-            {
-                f.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
-                Chunk(f, "IHDR", Be(size).Concat(Be(size)).Concat(new byte[] { 8, 0, 0, 0, 0 }).ToArray());
-                MemoryStream z = new MemoryStream();
-                using (ZLibStream zs = new ZLibStream(z, CompressionLevel.Optimal, true)) zs.Write(raw);
-                Chunk(f, "IDAT", z.ToArray());
-                Chunk(f, "IEND", new byte[0]);
-            }
+            File.WriteAllBytes(path, new QRCoder.PngByteQRCode(data).GetGraphic(scale));
             return path;
-        }
-
-        static byte[] Be(int v)
-        {
-            return new[] { (byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v };
-        }
-
-        static void Chunk(Stream s, string type, byte[] data)
-        {
-            byte[] body = System.Text.Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
-            uint c = 0xFFFFFFFF;
-            foreach (byte b in body)
-            {
-                c ^= b;
-                for (int k = 0; k < 8; k++) c = (c >> 1) ^ (0xEDB88320u & (uint)-(int)(c & 1));
-            }
-            s.Write(Be(data.Length));
-            s.Write(body);
-            s.Write(Be((int)~c));
         }
     }
 

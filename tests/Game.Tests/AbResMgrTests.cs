@@ -142,19 +142,22 @@ public class AbResMgrTests
         string cache = Application.persistentDataPath + "/WWWCache/";
         List<string> ready = new List<string>();
         bool depFirst = false;
-        Assert.Null(mgr.LoadCacheModel("Fx/hit", p => { ready.Add(p); depFirst = Directory.Exists(cache + "1/fx_tex.unity3d"); }));
+        Assert.Null(mgr.LoadCacheModel("Fx/bolt", p => { ready.Add(p); depFirst = Directory.Exists(cache + "1/fx_tex.unity3d"); }));
         Assert.True(Host.RunUntil(() => ready.Count > 0, 10));
-        Assert.Equal(new[] { "Fx/hit" }, ready);
+        Assert.Equal(new[] { "Fx/bolt" }, ready);
         Assert.True(depFirst);
-        Assert.Null(AbCacheInfoMgr.Instance.Find("Fx/hit"));
+        Assert.Null(AbCacheInfoMgr.Instance.Find("Fx/bolt"));
         Assert.Null(AbCacheInfoMgr.Instance.Find("Common/fx_tex"));
-        GameObject go = mgr.LoadCacheModel("Fx/hit", ready.Add);
-        Assert.StartsWith("hit", go.name);
+        GameObject go = mgr.LoadCacheModel("Fx/bolt", ready.Add);
+        Assert.StartsWith("bolt", go.name);
         Host.Frame();
         Assert.Single(ready);
 
         mgr.ClearResLoadTask(true);
-        Assert.Null(mgr.LoadCacheModel("Fx/hit", ready.Add));
+        bool dep = false;
+        mgr.LoadCacheAb("Common/fx_tex", (AssetBundle ab) => dep = true);
+        Assert.True(Host.RunUntil(() => dep, 5));
+        Assert.Null(mgr.LoadCacheModel("Fx/bolt", ready.Add));
         Assert.True(Host.RunUntil(() => ready.Count == 2, 10));
     }
 
@@ -163,16 +166,16 @@ public class AbResMgrTests
     {
         AbResMgr mgr = Start();
         List<string> ready = new List<string>();
-        mgr.m_BattleHelperTask.SetPreLoadData("Fx/hit", ready.Add);
+        mgr.m_BattleHelperTask.SetPreLoadData("Fx/bolt", ready.Add);
         mgr.m_BattleHelperTask.SetPreLoadData("Fx/Nope", ready.Add);
         mgr.m_BattleHelperTask.beginPreLoad();
         Assert.True(Host.RunUntil(() => mgr.m_BattleHelperTask._mainFinished, 10));
-        Assert.Equal(new[] { "Fx/hit" }, ready);
-        Assert.NotNull(AbCacheInfoMgr.Instance.Find("Fx/hit"));
+        Assert.Equal(new[] { "Fx/bolt" }, ready);
+        Assert.NotNull(AbCacheInfoMgr.Instance.Find("Fx/bolt"));
         Assert.Null(AbCacheInfoMgr.Instance.Find("Common/fx_tex"));
-        Assert.Null(mgr.LoadCacheModel("Fx/hit", null));
+        Assert.Null(mgr.LoadCacheModel("Fx/bolt", null));
         mgr.ClearResLoadTask(false);
-        Assert.Null(AbCacheInfoMgr.Instance.Find("Fx/hit"));
+        Assert.Null(AbCacheInfoMgr.Instance.Find("Fx/bolt"));
         Assert.Null(AbCacheInfoMgr.Instance.Find("Fx/Nope"));
     }
 }

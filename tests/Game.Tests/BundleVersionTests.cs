@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using AbMgr;
 using cybeZo;
@@ -30,10 +31,17 @@ public class BundleVersionTests
         Assert.Equal(4, mgr.GetResVer("Config/configs"));
         Assert.True(mgr.NeedUseOutRes("Config/configs"));
         Assert.True(mgr.NeedUseOutRes("Fx/Fx_new"));
-        Assert.Equal(2, mgr.GetResVer("Fx/Fx_hit"));
-        Assert.False(mgr.NeedUseOutRes("Fx/Fx_hit"));
+        Assert.Equal(2, mgr.GetResVer("Fx/Fx_bolt"));
+        Assert.False(mgr.NeedUseOutRes("Fx/Fx_bolt"));
         Assert.Equal(AbResMgr.Instance().DirAbResOut, BaseAbResLoad.cacheDir("Config/configs"));
-        Assert.Equal(AbResMgr.Instance().DirAbResIn, BaseAbResLoad.cacheDir("Fx/Fx_hit"));
+        Assert.Equal(AbResMgr.Instance().DirAbResIn, BaseAbResLoad.cacheDir("Fx/Fx_bolt"));
+
+        var fetched = new ABDependenceData { srcRes = "Fx/Fx_new", ver = 2, tag = '\u0003' };
+        mgr.UpdateLocalXml(new List<ABDependenceData> { fetched, new ABDependenceData { srcRes = "Fx/Fx_miss", ver = 1 } }, 14, false);
+        Assert.Equal(13, mgr.CurUpdateListVer);
+        mgr.UpdateLocalXml(new List<ABDependenceData> { fetched }, 14, false);
+        Assert.Equal(14, mgr.CurUpdateListVer);
+        Assert.Equal("14", System.Xml.Linq.XElement.Load(ABDependenceDataMgr.LocalUpdateXml()).Attribute("Ver").Value);
     }
 
     [Fact]
@@ -74,6 +82,6 @@ public class BundleVersionTests
         Application.dataPath = s_shipped;
         Assert.Equal(13, mgr.CurUpdateListVer);
         Assert.Equal(4, mgr.GetResVer("Config/configs"));
-        Assert.Equal(0, mgr.GetResVer("Fx/Fx_hit"));
+        Assert.Equal(0, mgr.GetResVer("Fx/Fx_bolt"));
     }
 }

@@ -113,12 +113,12 @@ public class DeviceTests : IDisposable
     {
         Application.platform = RuntimePlatform.Android;
         Assert.Equal("norbevo_game_hero", QRCoder.GetGameFlag());
+        int modules = PngSize(QRCoder.CreateQRImage("http://example.com/room?id=42", 10))[0];
+        Assert.True(modules > 10);
         string path = QRCoder.CreateQRImage("http://example.com/room?id=42", 256);
         Assert.StartsWith(Application.persistentDataPath, path);
-        Assert.Equal(new[] { 256, 256 }, PngSize(path));
-        Assert.Equal(new[] { 300, 300 }, PngSize(QRCoder.CreateQRImage("http://example.com/" + new string('x', 120), 300)));
-        int[] small = PngSize(QRCoder.CreateQRImage("http://example.com/room?id=42", 10));
-        Assert.True(small[0] > 10 && small[0] == small[1]);
+        int[] size = PngSize(path);
+        Assert.True(size[0] == size[1] && size[0] % modules == 0 && Math.Abs(size[0] - 256) <= modules / 2);
 
         QRCoder.SetRetMsg("", "");
         Assert.False(QRCoder.OpenQRCoder());

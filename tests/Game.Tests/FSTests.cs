@@ -20,7 +20,8 @@ public class FSTests
         string shipped = Application.dataPath + "/EditorAb/EditorRes/Config/";
         Assert.IsType<evvaRa.Sound.SoundDataObject>(FS.LoadConfigInstance("configs/Sound/SoundDataObject"));
         Assert.Equal(File.ReadAllText(shipped + "LuaRoot.unity3d/main.lua"), Text(FS.LoadLua("LuaRoot/ui/main")));
-        Assert.Null(FS.Load("Fx/hit"));
+        Assert.IsType<GameObject>(FS.Load("Fx/hit"));
+        Assert.Null(FS.Load("Fx/nope"));
 
         FS.IS_AB = false;
         Assert.Equal(File.ReadAllText(Application.dataPath + "/Resources/LuaRoot/ui/main.lua"), Text(FS.LoadLua("LuaRoot/ui/main")));

@@ -34,7 +34,7 @@ namespace Game.Tests
         {
             Host.Reset();
             GameObject hero;
-            using (new AssetMode(false))
+            using (new AssetMode(true))
             {
                 hero = (GameObject)selneRoObjectUtility.CreatResourceInstance("Pool/Crate", new Vector3(1, 0, 1));
                 Assert.NotSame(FS.Load("Pool/Crate"), hero);

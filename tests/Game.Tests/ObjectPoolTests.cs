@@ -1,6 +1,7 @@
 using System;
 using cybeZo;
 using galvaTra.MemCache.GameObjectCachePool;
+using selneRo.Project.UIScript;
 using UnityEngine;
 using Xunit;
 
@@ -75,6 +76,11 @@ namespace Game.Tests
         [Fact]
         public void PreCacheAndSetObjectSeedOnePoolEach()
         {
+            using (new AssetMode(true))
+            {
+                Assert.True(m_mgr.PreCacheObject("Pool/Crate"));
+                Assert.NotNull(m_mgr.GetObjectUI(UIDefine.LoginPrefab, Vector3.zero, true));
+            }
             Assert.True(m_mgr.PreCacheObject("Pool/Tree"));
             Assert.True(m_mgr.PreCacheObject("Pool/Tree"));
             Assert.False(m_mgr.PreCacheObject("Pool/None"));

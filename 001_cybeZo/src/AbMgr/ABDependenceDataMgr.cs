@@ -195,6 +195,7 @@ namespace AbMgr
             // Example: if all 5 entries have tag 3, nNotUpdate is 0 and Ver becomes newVer. If one
             // had another tag, nNotUpdate is 1 and the previous local version is kept.
             att.Value = "" + (nNotUpdate == 0 ? newVer : m_dictDatasLocal.ver);
+            m_dictDatasLocal.ver = (short)(nNotUpdate == 0 ? newVer : m_dictDatasLocal.ver);
             root.Attributes.Append(att);
             doc.AppendChild(root);
             // The list is merged into the local record before the nodes are written, so the file

@@ -709,8 +709,10 @@ namespace AbMgr
         {
             string pathAb = cacheDir(ac.resName) + ac.resName + ".unity3d";
             int newVer = TSingleton<ABDependenceDataMgr>.GetInstance().GetResVer(ac.resName);
+            ac.isLoading = 1;
             WWW bundle = WWW.LoadFromCacheOrDownload(pathAb, newVer);
             yield return bundle;
+            ac.isLoading = 2;
             if (bundle.assetBundle != null)
             {
                 ac.doPostLoad(ac.resName, bundle.assetBundle);

@@ -5,8 +5,9 @@ namespace cybeZo
     /// <summary>
     /// Resource file system: in bundle mode (the same switch as AbResLoadTask.IsAbMode) assets come
     /// from the data bundles that AbResMgr.LoadDataResAb puts in m_ResourceABs (slot i holds mods[i]:
-    /// Shaders, behaviour, configs, LuaRoot, UIPrefab), found by the last part of their path;
-    /// otherwise from Resources.
+    /// Shaders, behaviour, configs, LuaRoot, UIPrefab), found by the last part of their path, and
+    /// what no loaded bundle holds comes from Resources, which ships with the player; otherwise
+    /// from Resources alone.
     /// </summary>
     public static class FS
     {
@@ -55,7 +56,7 @@ namespace cybeZo
                     }
                 }
             }
-            return null;
+            return Resources.Load(path, type);
         }
 
         public static void ClearResourceAB(int index)
