@@ -5,9 +5,8 @@ namespace cybeZo
     /// <summary>
     /// Resource file system: in bundle mode (the same switch as AbResLoadTask.IsAbMode) assets come
     /// from the data bundles that AbResMgr.LoadDataResAb puts in m_ResourceABs (slot i holds mods[i]:
-    /// Shaders, behaviour, configs, LuaRoot, UIPrefab), found by the last part of their path, and
-    /// what no loaded bundle holds comes from Resources, which ships with the player; otherwise
-    /// from Resources alone.
+    /// Shaders, behaviour, configs, LuaRoot, UIPrefab), found by the last part of their path;
+    /// what no loaded bundle holds, and everything outside bundle mode, comes from Resources.
     /// </summary>
     public static class FS
     {
@@ -40,12 +39,8 @@ namespace cybeZo
 
         static Object Load(int slot, string path, System.Type type)
         {
-            if (!IS_AB)
-            {
-                return Resources.Load(path, type);
-            }
             string name = path.Substring(path.LastIndexOf('/') + 1);
-            for (int i = 0; i < m_ResourceABs.Length; ++i)
+            for (int i = 0; IS_AB && i < m_ResourceABs.Length; ++i)
             {
                 if ((slot < 0 || slot == i) && m_ResourceABs[i] != null)
                 {
