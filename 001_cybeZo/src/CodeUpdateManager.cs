@@ -44,6 +44,7 @@ public class CodeUpdateManager : SingletonMonoBehavior<CodeUpdateManager>
                 string url = "hssetbundle";
                 WWW www = new WWW(url);
                 yield return www;
+                www.Dispose();
 
                 TextAsset xGametxt = Resources.Load("selneRoImpl", typeof(TextAsset)) as TextAsset;        //载入游戏代码
                 TextAsset localtxt = Resources.Load("LocalImpl", typeof(TextAsset)) as TextAsset;       //载入本地代码

@@ -107,7 +107,7 @@ public class AbResMgrTests
     [Fact]
     public void CachedBundleLoadsOnceAndAnswersLaterCallers()
     {
-        AbResMgr mgr = Start();
+        AbResMgr mgr = Start("<root Ver=\"13\"><res Src=\"UI/Nope\" Ver=\"1\"/></root>");
         List<AssetBundle> got = new List<AssetBundle>();
         List<string> named = new List<string>();
         Assert.Equal(1, mgr.LoadCacheAb("UI/Atlas_Common", got.Add));
@@ -122,6 +122,9 @@ public class AbResMgrTests
         Assert.Equal(new[] { ab, ab }, got);
         Assert.Same(ab, mgr.LoadCacheAb("UI/Atlas_Common", named.Add));
         Assert.Single(named);
+        Download("UI/Nope", "Nope.prefab");                 // a failed bundle is loaded again when asked again
+        Assert.Null(mgr.LoadCacheAb("UI/Nope", named.Add));
+        Assert.True(Host.RunUntil(() => named.Count == 2, 5));
 
         bool cleared = false;
         mgr.ClearCache(p => cleared = true);
@@ -177,5 +180,18 @@ public class AbResMgrTests
         mgr.ClearResLoadTask(false);
         Assert.Null(AbCacheInfoMgr.Instance.Find("Fx/bolt"));
         Assert.Null(AbCacheInfoMgr.Instance.Find("Fx/Nope"));
+
+        mgr.m_BattleHelperTask.SetPreLoadData("Fx/bolt", ready.Add);
+        mgr.m_BattleHelperTask.beginPreLoad();
+        mgr.LoadSoundAb("Sound/Skill/fire", (p, c) => ready.Add(p));
+        mgr.StopTask(mgr.m_BattleHelperTask);                 // the sound load goes on
+        Assert.True(Host.RunUntil(() => ready.Count == 2, 5));
+        Assert.Equal("Sound/Skill/fire", ready[1]);
+
+        mgr.m_BattleHelperTask.SetPreLoadData("Fx/bolt", null);
+        AbCacheInfo bolt = AbCacheInfoMgr.Instance.Find("Fx/bolt");
+        AbCacheInfoMgr.Instance.Clear();
+        Assert.Null(AbCacheInfoMgr.Instance.Find("Fx/bolt"));
+        Assert.Equal(2, bolt.Retain());                      // Clear gave back the map's reference only
     }
 }

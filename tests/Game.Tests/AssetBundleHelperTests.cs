@@ -35,6 +35,7 @@ namespace Game.Tests
         {
             UnityEngine.Object panel = AssetBundleHelper.GetAssetResource("ui", "Panel");
             Assert.Same(panel, AssetBundleHelper.GetAssetResource("ui", "Panel"));
+            Assert.Same(panel, TSingleton<BundleCache>.GetInstance().GetResource(Application.dataPath + "/assets/ui.unity3d", "Panel"));
             Assert.Null(AssetBundleHelper.GetAssetResource("ui", "Missing"));
             Assert.Null(AssetBundleHelper.GetAssetResource("ui", ""));
             Assert.Null(AssetBundleHelper.GetAssetResource("nobundle", "Button"));

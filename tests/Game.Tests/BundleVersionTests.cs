@@ -83,5 +83,9 @@ public class BundleVersionTests
         Assert.Equal(13, mgr.CurUpdateListVer);
         Assert.Equal(4, mgr.GetResVer("Config/configs"));
         Assert.Equal(0, mgr.GetResVer("Fx/Fx_bolt"));
+
+        mgr = Boot(null, Directory.CreateTempSubdirectory("abd").FullName);   // no shipped list at all
+        Application.dataPath = s_shipped;
+        Assert.Equal(0, mgr.GetResVer("Config/configs"));
     }
 }

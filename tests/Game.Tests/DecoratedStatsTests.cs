@@ -84,6 +84,8 @@ namespace Game.Tests
             child.Clear();                                     // drops the parent subscription
             parent.ModifyBaseValue(500);
             Assert.Equal(120, child.Max);
+            Assert.True(parent.AddDecorator(RangedDecoratedData.AutoCreate(7, 0, 100, null)));   // a parentless stat decorates in pass 0
+            Assert.Equal(507, parent.CurrentValue);
             TPoolClass<RangedDecoratedData>.Recycle(child);
             TPoolClass<RangedDecoratedData>.Recycle(parent);
         }

@@ -88,6 +88,7 @@ namespace Game.Tests
             GameObjectCachPool pool;
             GameObject tree = (GameObject)m_mgr.GetPoolObject("Pool/Tree", Vector3.zero, out pool);
             Assert.Equal(1, pool.Count);
+            Assert.Equal(0.5f, pool.m_fCollidRadius);            // measured when pre-cached: no collider
             Assert.StartsWith("Tree", tree.name);
 
             GameObject own = new GameObject("Rock");

@@ -56,8 +56,8 @@ namespace AbMgr
         }
 
         /// <summary>
-        /// Values are copied out first because Release removes entries from m_dictABs, which would
-        /// break a live enumeration.
+        /// Values are copied out and the map is emptied before they are released, so the Remove
+        /// call that Release makes for itself finds nothing and releases no entry twice.
         /// </summary>
         public void Clear()
         {
@@ -68,6 +68,7 @@ namespace AbMgr
                 {
                     listCacheInfo.Add(kvp.Value);
                 }
+                m_dictABs.Clear();
                 ClearListAbCacheInfo(listCacheInfo);
 
                 

@@ -28,6 +28,8 @@ namespace AbMgr
 
         public bool bOnlyLoad = false;
 
+        public List<IEnumerator> m_listRoutine = new List<IEnumerator>();   // this task's running loads, for AbResMgr.StopTask
+
         static int s_TaskID = 1;
 
         public AbResLoadTask(BaseAbResLoad pp)
@@ -51,6 +53,7 @@ namespace AbMgr
         /// </summary>
         public void clearPreLoad()
         {
+            m_listRoutine.Clear();
             m_MainList.Clear();
             FS.UnloadUnusedAssets();
         }
@@ -101,10 +104,12 @@ namespace AbMgr
             {
                 for(int j = 0; j < pInfo.listCommons.Count(); j++)
                 {
-                   m_LoadAgent.StartCoroutine(LoadResAsset(pInfo.listCommons.Get(j), null));
+                   m_listRoutine.Add(LoadResAsset(pInfo.listCommons.Get(j), null));
+                   m_LoadAgent.StartCoroutine(m_listRoutine[m_listRoutine.Count - 1]);
                 }
             }
-            m_LoadAgent.StartCoroutine(LoadResAsset(pInfo, callBackFun));
+            m_listRoutine.Add(LoadResAsset(pInfo, callBackFun));
+            m_LoadAgent.StartCoroutine(m_listRoutine[m_listRoutine.Count - 1]);
         }
 
         /// <summary>
@@ -200,6 +205,7 @@ namespace AbMgr
                     // A failed download leaves ab null; onPostLoad then logs the path and skips
                     // the callbacks.
                     pInfo.ab = pInfo.pWWW.assetBundle;
+                    pInfo.pWWW.Dispose();
                     pInfo.pWWW = null;
                 }
             }

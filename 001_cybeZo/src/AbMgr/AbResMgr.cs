@@ -482,6 +482,7 @@ namespace AbMgr
             if (ab == null)
             {
                 Debug.LogError("AbResMgr::loadUpdateList :Load updateList fail!");
+                loadCompleteCallBackAssetText(path, null);
             }
             else
             {
@@ -703,7 +704,8 @@ namespace AbMgr
         }
         /// <summary>
         /// On success doPostLoad delivers the bundle to the entry's callbacks. On failure the entry
-        /// stays in m_dictCacheLoading with a null bundle.
+        /// leaves m_dictCacheLoading, so the next request loads it again and its callbacks wait
+        /// for that load.
         /// </summary>
         IEnumerator LoadCacheAB(AbCacheInfo ac, NotifyHandlerString callBackFun, UnityEngine.Events.UnityAction<AssetBundle> actionCB)
         {
@@ -718,7 +720,10 @@ namespace AbMgr
                 ac.doPostLoad(ac.resName, bundle.assetBundle);
             }
             else
+            {
+                m_dictCacheLoading.Remove(ac.resName);
                 DevDebug.Log("AbResMgr::LoadCacheAB : not found pathAb:" + pathAb);
+            }
         }
 
         /// <summary>
@@ -753,9 +758,11 @@ namespace AbMgr
         {
             if (pTask != null)
             {
-                // StopAllCoroutines halts every coroutine on this component, including pending
-                // scene, sound and cache loads, not only this task's work.
-                StopAllCoroutines();
+                // Only this task's loads stop; pending scene, sound and cache loads go on.
+                for (int i = 0; i < pTask.m_listRoutine.Count; ++i)
+                {
+                    StopCoroutine(pTask.m_listRoutine[i]);
+                }
                 pTask.clearPreLoad();
             }
         }

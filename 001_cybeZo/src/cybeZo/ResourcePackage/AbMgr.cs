@@ -231,6 +231,7 @@ namespace cybeZo.ResourcePackage
             if (pkg.Bundle != null)
                 pkg.Bundle.Unload(false);
             yield return www;
+            www.Dispose();
             // Dequeuing here and calling LoadNext keeps the queue moving; the next package starts
             // only after this one finishes.
             _pkgArrayList.Remove(pkg);

@@ -148,7 +148,7 @@ namespace cybeZo.Generic.DataComponet
 
 		public int GetValueType()
 		{
-			return m_baseParent.GetValueType();
+			return m_baseParent != null ? m_baseParent.GetValueType() : 0;
 		}
 
 		public int GetBaseValue()
@@ -398,7 +398,7 @@ namespace cybeZo.Generic.DataComponet
 			// Scales the parent's change by the ratio of this value to the parent's previous
 			// value; with current 50 and a parent going from 100 to 120, the change is 50/100*20 =
 			// 10.
-			m_iChangevalue = (int)((float)m_curData.Value / (float)iLast * (iCur - iLast));
+			m_iChangevalue = iLast != 0 ? (int)((float)m_curData.Value / (float)iLast * (iCur - iLast)) : 0;
 
 			// Only a RangedDecoratedData parent adjusts the range and the current value; any other
 			// parent only updates the stored base and the computed change.

@@ -14,13 +14,13 @@ namespace galvaTra.MemCache.AssetBundleManager
 	{
 		private static readonly string m_ssPathURL =
 			#if (UNITY_EDITOR_WIN || UNITY_STANDALONE_WIN) && !UNITY_WP8 && !UNITY_WINRT
-			"file://" + Application.dataPath + "/Assets/MemCache/AssetBundles/";
+			Application.dataPath + "/Assets/MemCache/AssetBundles/";
 		#else
 		#if UNITY_IPHONE
-		"file://" +  Application.dataPath + "/Assets/MemCache/AssetBundles/";
+		Application.dataPath + "/Assets/MemCache/AssetBundles/";
 		#else
 		#if UNITY_ANDROID
-		"jar:file://" + Application.dataPath + "/!/assets/";
+		Application.dataPath + "!/assets/";
 		#else
 		string.Format("{0}/assets/", Application.dataPath);
 		#endif
@@ -28,7 +28,7 @@ namespace galvaTra.MemCache.AssetBundleManager
 		#endif
 		public static Object GetAssetResource(string strPackName, string strAssetName)
 		{
-			string strPath = string.Format("{0}/{1}.unity3d", m_ssPathURL, strPackName);
+			string strPath = string.Format("{0}{1}.unity3d", m_ssPathURL, strPackName);
 			return TSingleton<AssetBundleManager>.GetInstance().GetResource(strPath, strAssetName);
 		}
 	}

@@ -158,6 +158,7 @@ namespace galvaTra.MemCache.GameObjectCachePool
 
             pool = new GameObjectCachPool();
             pool.Push(obj);
+            pool.m_fCollidRadius = cybeZo.Helper.selneRoObjectUtility.GetBoundRaidusAndHeight(obj as GameObject, out pool.m_fcolliderHigh);
 
             lock (m_dicPool)
             {
