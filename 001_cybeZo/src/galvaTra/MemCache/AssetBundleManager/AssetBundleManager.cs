@@ -20,7 +20,7 @@ namespace galvaTra.MemCache.AssetBundleManager
 		Application.dataPath + "/Assets/MemCache/AssetBundles/";
 		#else
 		#if UNITY_ANDROID
-		Application.dataPath + "!/assets/";
+		Application.dataPath + "!assets/";
 		#else
 		string.Format("{0}/assets/", Application.dataPath);
 		#endif
