@@ -32,8 +32,8 @@ public class UICenterOnClick : MonoBehaviour
 			// to the origin, e.g. an object at (120, 40) yields (-120, -40).
 			Vector3 offset = -p.cachedTransform.InverseTransformPoint(transform.position);
 			// A locked axis keeps the panel's current coordinate, so only scrollable axes move.
-			if (!sv.canMoveHorizontally) offset.x = p.cachedTransform.localPosition.x;
-			if (!sv.canMoveVertically) offset.y = p.cachedTransform.localPosition.y;
+			if (sv != null && !sv.canMoveHorizontally) offset.x = p.cachedTransform.localPosition.x;
+			if (sv != null && !sv.canMoveVertically) offset.y = p.cachedTransform.localPosition.y;
 			SpringPanel.Begin(p.cachedGameObject, offset, 6f);
 		}
 	}
@@ -51,8 +51,8 @@ public class UICenterOnClick : MonoBehaviour
 		{
 			UIScrollView sv = p.GetComponent<UIScrollView>();
 			Vector3 offset = -p.cachedTransform.InverseTransformPoint(transform.position);
-			if (!sv.canMoveHorizontally) offset.x = p.cachedTransform.localPosition.x;
-			if (!sv.canMoveVertically) offset.y = p.cachedTransform.localPosition.y;
+			if (sv != null && !sv.canMoveHorizontally) offset.x = p.cachedTransform.localPosition.x;
+			if (sv != null && !sv.canMoveVertically) offset.y = p.cachedTransform.localPosition.y;
 			// Strength 600 plus AdvanceTowardsPosition moves the panel immediately instead of over
 			// frames.
 			SpringPanel.Begin(p.cachedGameObject, offset, 600.0f).AdvanceTowardsPosition();

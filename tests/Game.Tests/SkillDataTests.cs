@@ -100,6 +100,9 @@ namespace Game.Tests
             Assert.Single(map);
             List<SkillLevel> levels = map[1001].m_lstSkillLv;
             Assert.Equal(new int?[] { null, 2, null, 4 }, levels.Select(l => l?.Level));
+            Assert.True(m_mod.RemoveSkillLevelModel(so, 1001, 4));
+            so.CopyToMap(map);
+            Assert.Equal(new int?[] { null, 2 }, map[1001].m_lstSkillLv.Select(l => l?.Level));
             so.CopyToMap(null);
         }
 

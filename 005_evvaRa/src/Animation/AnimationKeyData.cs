@@ -149,7 +149,7 @@ namespace evvaRa.Animation
 				_AddKeyToList(_tmpInfoList, m_ListKeyInfos[iIndex].KeyPercent, m_ListKeyInfos[iIndex].KeyType, m_ListKeyInfos[iIndex].KeyAction);
 
 			m_ListKeyInfos.Clear();
-			m_ListKeyInfos = _tmpInfoList;
+			m_ListKeyInfos.AddRange(_tmpInfoList);
 
 			_UpdateKeys();
 		}

@@ -51,7 +51,11 @@ namespace evvaRa.Skill
                 // A duplicate ID is skipped rather than added, because Dictionary.Add would throw
                 // on it.
                 if (!map.ContainsKey(model.ID))
+                {
                     map.Add(model.ID, model);
+                    // Levels from an earlier call are dropped; the loop below fills the list anew.
+                    model.m_lstSkillLv = null;
+                }
             }
 
             //SkillLevel
