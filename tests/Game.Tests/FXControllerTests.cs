@@ -61,6 +61,9 @@ namespace Game.Tests
                 Assert.StartsWith("hit", shown.name);
                 Assert.Equal(Vector3.zero, shown.localPosition);
                 Assert.True(voice.isPlaying);
+                hit.Play(1.5f, false);
+                hit.SetShow();
+                Assert.True(hero.GetChild(1).gameObject.activeSelf && voice.isPlaying);
 
                 FXActor aura = fx.PlayEffect(3002, Param(hero), out time);
                 aura.SetShow();
@@ -74,10 +77,16 @@ namespace Game.Tests
                 Vector3 pos; Quaternion rot;
                 crack.GetTransform(out pos, out rot);
                 Assert.Equal(hero.position, pos);
+                Vector3 spot = new Vector3(1, 0, 2);
+                FXParam onGround = Param(null);
+                onGround.loc = spot;
+                FXActor mark = fx.PlayEffect(3003, onGround, out time);
+                mark.GetTransform(out pos, out rot);
+                Assert.Equal(spot, pos);
                 Assert.Null(fx.PlayEffect(3005, Param(hero), out time));
                 fx.FXBaddish = FXData.FXBadd.FXBadd_High;
                 FXActor storm = fx.PlayEffect(3005, Param(hero), out time);
-                Assert.Equal(new[] { hit, aura, crack, storm }, fx.GetActiveFX());
+                Assert.Equal(new[] { hit, aura, crack, mark, storm }, fx.GetActiveFX());
 
                 fx.Update(0.5f);
                 fx.Update(0.5f);
@@ -90,6 +99,12 @@ namespace Game.Tests
                 fx.Update(10f);
                 fx.RemoveLoopEffect(aura);
                 Assert.Empty(fx.GetActiveFX());
+
+                FXActor gust = fx.PlayEffect(3006, Param(hero, voice), out time);
+                gust.SetShow();
+                Assert.True(voice.isPlaying);
+                fx.Update(1f);
+                Assert.False(voice.isPlaying);
             }
         }
 

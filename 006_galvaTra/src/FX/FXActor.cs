@@ -248,12 +248,11 @@ namespace galvaTra.FX
             {
                 GameObjectCacheMgr.GetInstance().RecycleObject(m_gameObject);
                 m_gameObject = null;
-                // Audio is stopped only if a GameObject existed, so sound started for an effect
-                // with no resource path is not stopped here.
-                if (null != m_AudioSource)
-                {
-                    AudioController.GetInstance().StopAudioSound(m_AudioSource, m_AudioData);
-                }
+            }
+            // Sound started by SetShow is stopped once, whether or not a GameObject exists.
+            if (null != m_AudioSource && m_AudioPlayed && EFXState.FX_ACTOR_STATE_ALIVE == m_state)
+            {
+                AudioController.GetInstance().StopAudioSound(m_AudioSource, m_AudioData);
             }
             m_state = EFXState.FX_ACTOR_STATE_STOP;
         }
@@ -330,12 +329,14 @@ namespace galvaTra.FX
         }
 
         /// <summary>
-        /// Same as the sound overload, but cached audio data and the created flags are not reset.
+        /// Same as the sound overload, but the cached audio data is kept.
         /// </summary>
         public bool Play(float fTime, bool bLoop)
         {
             Stop();
             m_bLoop = bLoop;
+            m_AudioPlayed = false;
+            m_ObjCreated = false;
             m_fLifeTime = fTime;
             m_state = EFXState.FX_ACTOR_STATE_ALIVE;
 

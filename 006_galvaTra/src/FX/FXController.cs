@@ -191,10 +191,9 @@ namespace galvaTra.FX
             // 地底特效
             if (data.BindNodeName == "Dummy_ground") // 配置表中对应特效数据绑点为 Dummy_ground（地底特效）
             {
-                // Ground effects use the target's position if one is given. A null targetTrans
-                // here would throw.
+                // Ground effects use the target's position if one is given, else param.loc.
                 targetTrans = _FindPlayPosition(data, param.targetTrans); // 寻找绑点
-                actor.SetTransform(targetTrans.position, Quaternion.identity);
+                actor.SetTransform(null != targetTrans ? targetTrans.position : loc, Quaternion.identity);
             }
 
 
@@ -208,8 +207,8 @@ namespace galvaTra.FX
             }
 
             // Data.Scale and iScale are both percentages: 100 and 100 with a lossy x scale of 2
-            // give 2.0. This also dereferences targetTrans.
-            float scale = (data.Scale * param.iScale * param.targetTrans.lossyScale.x) / 10000.0f;
+            // give 2.0. A ground effect with no target takes a lossy scale of 1.
+            float scale = (data.Scale * param.iScale * (null != param.targetTrans ? param.targetTrans.lossyScale.x : 1f)) / 10000.0f;
             actor.SetScale(scale);
             actor.SetSpeed(param.fAnimSpeed);
             // Set after BindTo, so the callback only fires on later binds made when the object is
