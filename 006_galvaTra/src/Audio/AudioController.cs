@@ -34,8 +34,7 @@ namespace galvaTra.Audio
         SoundDataObject m_data;
 
         /// <summary>
-        /// Read from the SoundController object; it stays null until that object is found, so the
-        /// calls that index it without a null check fail before then.
+        /// Read from the SoundController object; it stays null until that object is found.
         /// </summary>
         AudioSource[] _source = null;
         /// <summary>
@@ -89,7 +88,7 @@ namespace galvaTra.Audio
         /// </summary>
         public void PlaySystemAudio(int ID)
         {
-            if (_source.Length > 1)
+            if (_source != null && _source.Length > 1)
             {
                 if (!enabled)
                     return;
@@ -412,7 +411,7 @@ namespace galvaTra.Audio
 
         public void StopBackSound()
         {
-            if (_source.Length > 0)
+            if (_source != null && _source.Length > 0)
                 _source[0].Stop();
         }
 
@@ -496,12 +495,12 @@ namespace galvaTra.Audio
                     }
                 }
 
-                if (index == -1)
+                if (index == -1 && _popQueue.Count > 0)
                     index = (int)_popQueue[0];
 
                 if (index != -1)
                 {
-                    _source[index].PlayOneShot(clip, volume * AudioVolume);
+                    _source[index].PlayOneShot(clip, volume);
                     // Moving the index to the back keeps the queue in least-recently-used order.
                     _popQueue.Remove(index);
                     _popQueue.Add(index);

@@ -221,7 +221,7 @@ namespace galvaTra.Charactor
 
         public void RemoveCharactor(T charactor)
         {
-            if (charactor == null)
+            if (charactor == null || m_removeCharactor.Contains(charactor))
                 return;
             m_removeCharactor.Add(charactor);
         }

@@ -38,7 +38,8 @@ namespace galvaTra.TriggerEvent
         // Load external data.
         public void LoadExData(string strFile)
         {
-            // A second call replaces the current level set without destroying the old instance.
+            // A second call destroys the current level set and replaces it.
+            UnityEngine.Object.DestroyObject(m_dataEx);
             m_dataEx = FS.LoadConfigInstance(string.Format("configs/{0}_TriggerDataObject", strFile)) as TriggerDataObject;
         }
 

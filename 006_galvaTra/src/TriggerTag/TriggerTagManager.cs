@@ -40,6 +40,7 @@ namespace galvaTra.TriggerTag
         {
             // For "Level1" this loads "configs/Level1_TriggerTagDataObject"; a failed load or cast
             // leaves the level set null.
+            UnityEngine.Object.DestroyObject(m_dataEx);
             m_dataEx = FS.LoadConfigInstance(string.Format("configs/{0}_TriggerTagDataObject", strFile)) as TriggerTagDataObject;
         }
 
