@@ -75,17 +75,15 @@ public class BundleVersionTests
     [Fact]
     public void UnreadableShippedListLeavesOnlyTheLocalRecord()
     {
+        ABDependenceDataMgr mgr = Boot(null, Directory.CreateTempSubdirectory("abd").FullName);   // no shipped list at all
+        Assert.Equal(0, mgr.GetResVer("Config/configs"));
         string data = Directory.CreateTempSubdirectory("abd").FullName;
         Directory.CreateDirectory(data + "/EditorAb/EditorRes/Update/UpdateList.unity3d");
         File.WriteAllText(data + "/EditorAb/EditorRes/Update/UpdateList.unity3d/UpdateList.xml", "<UpdateList Ver=\"12\"><res");
-        ABDependenceDataMgr mgr = Boot("<root Ver=\"13\"><res Src=\"Config/configs\" Ver=\"4\"/></root>", data);
+        mgr = Boot("<root Ver=\"13\"><res Src=\"Config/configs\" Ver=\"4\"/></root>", data);
         Application.dataPath = s_shipped;
         Assert.Equal(13, mgr.CurUpdateListVer);
         Assert.Equal(4, mgr.GetResVer("Config/configs"));
         Assert.Equal(0, mgr.GetResVer("Fx/Fx_bolt"));
-
-        mgr = Boot(null, Directory.CreateTempSubdirectory("abd").FullName);   // no shipped list at all
-        Application.dataPath = s_shipped;
-        Assert.Equal(0, mgr.GetResVer("Config/configs"));
     }
 }

@@ -500,7 +500,7 @@ namespace galvaTra.Audio
 
                 if (index != -1)
                 {
-                    _source[index].PlayOneShot(clip, volume);
+                    _source[index].PlayOneShot(clip, volume * AudioVolume);
                     // Moving the index to the back keeps the queue in least-recently-used order.
                     _popQueue.Remove(index);
                     _popQueue.Add(index);
