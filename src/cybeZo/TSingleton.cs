@@ -19,7 +19,7 @@ namespace cybeZo
         {
             if(_instance == null)
             {
-                _instance = default(T) == null ? System.Activator.CreateInstance<T>() : default(T);
+                _instance = new T();
             }
             return _instance;
         }
@@ -40,7 +40,7 @@ namespace cybeZo
     /// </summary>
     public class TAutoSingleton<T, Parent> where T : Parent, new()
     {
-        private static T _instance = default(T) == null ? System.Activator.CreateInstance<T>() : default(T);
+        private static T _instance = new T();
 
         public static T AutoCreate()
         {
