@@ -46,7 +46,7 @@ namespace cybeZo
         {
             if (m_dicEvents.ContainsKey(eventID))
             {
-                m_dicEvents[eventID] = (EventHandler<EventArgs>)EventHandler<EventArgs>.Combine((Delegate)m_dicEvents[eventID], (Delegate)func);
+                m_dicEvents[eventID] = (EventHandler<EventArgs>)EventHandler<EventArgs>.Combine(m_dicEvents[eventID], func);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace cybeZo
         {
             if (m_strdicEvents.ContainsKey(eventID))
             {
-                m_strdicEvents[eventID] = (EventHandler<EventArgs>)EventHandler<EventArgs>.Combine((Delegate)m_strdicEvents[eventID], (Delegate)func);
+                m_strdicEvents[eventID] = (EventHandler<EventArgs>)EventHandler<EventArgs>.Combine(m_strdicEvents[eventID], func);
             }
             else
             {
