@@ -66,9 +66,9 @@ namespace cybeZo.UniluaManager
                 {
                     luastate.L_OpenLibs();
                 }
-                catch (Exception V)
+                catch (Exception ex)
                 {
-                    UnityEngine.Debug.LogError(string.Format("L_OpenLibs Load lua {0} failed {1}", strFileName, V));
+                    UnityEngine.Debug.LogError(string.Format("L_OpenLibs Load lua {0} failed {1}", strFileName, ex));
                     return null;
                 }
 
@@ -90,15 +90,15 @@ namespace cybeZo.UniluaManager
 
                 try
                 {
-                    ThreadStatus result0 = luastate.L_DoString(Encoding.UTF8.GetString(bytes));
+                    ThreadStatus status = luastate.L_DoString(Encoding.UTF8.GetString(bytes));
                     // A non-OK status becomes an exception carrying the value on top of the Lua
                     // stack, so script errors take the same logging path as other failures.
-                    if (ThreadStatus.LUA_OK != result0)
+                    if (ThreadStatus.LUA_OK != status)
                         throw new Exception(luastate.ToString(-1));
                 }
-                catch (Exception Value)
+                catch (Exception ex)
                 {
-                    UnityEngine.Debug.LogError(string.Format("Load lua {0} failed {1}", strFileName, Value));
+                    UnityEngine.Debug.LogError(string.Format("Load lua {0} failed {1}", strFileName, ex));
                     return null;
                 }
                 // Reached only when every step succeeded. Each failure above returns null without
