@@ -111,8 +111,7 @@ namespace cybeZo.Helper
 		public static float GetBoundRaidus(GameObject obj)
 		{
 			float height;
-			float fRadius = GetBoundRaidusAndHeight(obj, out height);
-			return fRadius;
+			return GetBoundRaidusAndHeight(obj, out height);
 		}
 
 		public static float GetBoundRaidusAndHeight(GameObject obj, out float height)

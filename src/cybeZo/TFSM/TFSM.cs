@@ -223,13 +223,7 @@ namespace cybeZo.TFSM
 
         public TState<T> GetState(int targetindex)
         {
-            TState<T> state = _FindState(targetindex);
-            if (state == null)
-            {
-                return null;
-            }
-
-            return state;
+            return _FindState(targetindex);
         }
 
         /// <summary>

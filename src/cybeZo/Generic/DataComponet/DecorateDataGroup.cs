@@ -95,8 +95,7 @@ namespace cybeZo.Generic.DataComponet
 		public RangedDecoratedData GetData(int type)
 		{
 			// Returns null when the key is absent.
-			RangedDecoratedData pData = _FindData(type);
-			return pData;
+			return _FindData(type);
 		}
 
 		// 添加数据

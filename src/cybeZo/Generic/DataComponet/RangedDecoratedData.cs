@@ -205,9 +205,8 @@ namespace cybeZo.Generic.DataComponet
 			{
 				// The result is clamped like any other write, and a later _UpdateValue rebuilds
 				// the value from base and decorators, which overwrites this manual change.
-				int tempValue = modifier(m_curData.Value);
 				// 数据纠正
-				_SetCurrentValue(tempValue);
+				_SetCurrentValue(modifier(m_curData.Value));
 			}
 			return m_curData.Value;
 		}
@@ -338,9 +337,7 @@ namespace cybeZo.Generic.DataComponet
 			// returns early and the previous value stays.
 			if (m_baseParent != null)
 			{
-				int iBaseValue = m_iBaseValue;
-
-				if (iValue > iBaseValue)
+				if (iValue > m_iBaseValue)
 				{
 					// 有基础值,不允许超过
 					return;
