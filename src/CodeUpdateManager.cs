@@ -124,23 +124,23 @@ public class CodeUpdateManager : SingletonMonoBehavior<CodeUpdateManager>
         // Set before draining the queue so bind calls made from now on attach directly.
         completed = true;
 
-        if (dic.Count != 0)
+        if (bindTasks.Count != 0)
         {
-            foreach (string key in dic.Keys)
+            foreach (string key in bindTasks.Keys)
             {
-                foreach (GameObject obj in dic[key])
+                foreach (GameObject obj in bindTasks[key])
                 {
                     // The first five characters of the bound name are dropped to get the
                     // registered type name; a missing name throws KeyNotFoundException.
                     obj.AddComponent(typeList[key.Substring(5)]);
                 }
             }
-            dic.Clear();
+            bindTasks.Clear();
         }
     }
 
     //代码加载完成之前等待挂载的GameObject
-    Dictionary<string, List<GameObject>> dic = new Dictionary<string, List<GameObject>>();
+    Dictionary<string, List<GameObject>> bindTasks = new Dictionary<string, List<GameObject>>();
 
     /// <summary>
     /// Before code is ready, requests are queued by name; afterwards the component is added only if
@@ -161,16 +161,16 @@ public class CodeUpdateManager : SingletonMonoBehavior<CodeUpdateManager>
     void addBindTask(string typeName, GameObject obj)
     {
 
-        if (dic.ContainsKey(typeName))
+        if (bindTasks.ContainsKey(typeName))
         {
-            if (!dic[typeName].Contains(obj))
-                dic[typeName].Add(obj);
+            if (!bindTasks[typeName].Contains(obj))
+                bindTasks[typeName].Add(obj);
         }
         else
         {
-            List<GameObject> test = new List<GameObject>();
-            test.Add(obj);
-            dic.Add(typeName, test);
+            List<GameObject> objs = new List<GameObject>();
+            objs.Add(obj);
+            bindTasks.Add(typeName, objs);
         }
     }
 }
