@@ -13,16 +13,16 @@ namespace cybeZo.Helper
         {
             if (xml.Attributes[attName] == null)
                 return defaultValue;
-            object obj;
+            object value;
             try
             {
-                obj = Convert.ChangeType(xml.Attributes[attName].Value, defaultValue.GetType());
+                value = Convert.ChangeType(xml.Attributes[attName].Value, defaultValue.GetType());
             }
             catch (Exception)
             {
-                obj = defaultValue;
+                value = defaultValue;
             }
-            return obj;
+            return value;
         }
 
     }
