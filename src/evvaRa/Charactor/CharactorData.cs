@@ -233,12 +233,12 @@ namespace evvaRa.Charactor
 			data.ShowValue			= (string)XMLDataHelper.Parse(node, "Value", string.Empty);
 			data.PositiveSkill		= (int)XMLDataHelper.Parse(node, "PositiveSkill", 0);
 			// EffectScale defaults to 100.
-			data.EffectScale		= (int)XMLDataHelper.Parse(node, "EffectScale", (int)100f);
+			data.EffectScale		= (int)XMLDataHelper.Parse(node, "EffectScale", 100);
 			data.SelectTargetRange  = (int)XMLDataHelper.Parse(node, "SelectTargetRange", 0);
 			
 			if (null != node.Attributes["HeroSkill"])
 			{
-				string rawExtraDate = ((string)node.Attributes["HeroSkill"].Value).ToString();
+				string rawExtraDate = node.Attributes["HeroSkill"].Value;
 				// Splits on '|'; an empty or non-numeric entry makes Convert.ToInt32 throw and
 				// aborts the load with fields partly set.
 				string[] extraDatas = rawExtraDate.Split("|"[0]);
@@ -256,7 +256,7 @@ namespace evvaRa.Charactor
 			
 			if (null != node.Attributes["WeaponList"])
 			{
-				string rawWeaponData = ((string)node.Attributes["WeaponList"].Value).ToString();
+				string rawWeaponData = node.Attributes["WeaponList"].Value;
 				string[] weaponDatas = rawWeaponData.Split("|"[0]);
 				if (weaponDatas.Length > 0)
 				{

@@ -534,33 +534,33 @@ namespace evvaRa.Skill
         {
             if (null == node.Attributes["ID"])
                 return false;
-            Des = (string)XMLDataHelper.Parse(node, "Description", (object)string.Empty);
-            ShortReview = (string)XMLDataHelper.Parse(node, "ShortReview", (object)string.Empty);
-            CDTime = (int)XMLDataHelper.Parse(node, "CD", (object)1);
+            Des = (string)XMLDataHelper.Parse(node, "Description", string.Empty);
+            ShortReview = (string)XMLDataHelper.Parse(node, "ShortReview", string.Empty);
+            CDTime = (int)XMLDataHelper.Parse(node, "CD", 1);
 
 
 
-            Race = (int)XMLDataHelper.Parse(node, "Race", (object)1);
-            RaceCDTime = (int)XMLDataHelper.Parse(node, "RaceTime", (object)1);
-            ComboTime = (int)XMLDataHelper.Parse(node, "ComboTime", (object)1);
-            Frequency = (int)XMLDataHelper.Parse(node, "Frequency", (object)0);
-            BasicLevel = (int)XMLDataHelper.Parse(node, "BasicLevel", (object)1);
-            LevelUpPoint = (int)XMLDataHelper.Parse(node, "NeedPoint", (object)0);
-            LevelUpActorLevel = (int)XMLDataHelper.Parse(node, "NeedLevel", (object)0);
-            MaxDistance = (float)XMLDataHelper.Parse(node, "MaxDistance", (object)0f);
-            HurtSettle = (float)XMLDataHelper.Parse(node, "HurtSettle", (object)0f);
-            RangeParam1 = (float)XMLDataHelper.Parse(node, "RangeParam1", (object)0f);
-            RangeParam2 = (float)XMLDataHelper.Parse(node, "RangeParam2", (object)0f);
-            ConsumClass1 = (SkillModelDefine.ConsumClassType)((int)XMLDataHelper.Parse(node, "ConsumeClass1", (object)1));
-            ConsumType1 = (int)XMLDataHelper.Parse(node, "ConsumeType1", (object)0);
-            ConsumValue1 = (int)XMLDataHelper.Parse(node, "ConsumeValue1", (object)0);
-            ConsumClass2 = (SkillModelDefine.ConsumClassType)((int)XMLDataHelper.Parse(node, "ConsumeClass2", (object)1));
-            ConsumType2 = (int)XMLDataHelper.Parse(node, "ConsumeType2", (object)0);
-            ConsumValue2 = (int)XMLDataHelper.Parse(node, "ConsumeValue2", (object)0);
-            ReleaseSkillEffect = (int)XMLDataHelper.Parse(node, "GuideEffect", (object)0);
-            MobileShake = (int)XMLDataHelper.Parse(node, "ShakeEffect", (object)0);
-            StartEffect = (int)XMLDataHelper.Parse(node, "StartEffect", (object)0);
-            MaxUseTimes = (int)XMLDataHelper.Parse(node, "MaxTimes", (object)0);
+            Race = (int)XMLDataHelper.Parse(node, "Race", 1);
+            RaceCDTime = (int)XMLDataHelper.Parse(node, "RaceTime", 1);
+            ComboTime = (int)XMLDataHelper.Parse(node, "ComboTime", 1);
+            Frequency = (int)XMLDataHelper.Parse(node, "Frequency", 0);
+            BasicLevel = (int)XMLDataHelper.Parse(node, "BasicLevel", 1);
+            LevelUpPoint = (int)XMLDataHelper.Parse(node, "NeedPoint", 0);
+            LevelUpActorLevel = (int)XMLDataHelper.Parse(node, "NeedLevel", 0);
+            MaxDistance = (float)XMLDataHelper.Parse(node, "MaxDistance", 0f);
+            HurtSettle = (float)XMLDataHelper.Parse(node, "HurtSettle", 0f);
+            RangeParam1 = (float)XMLDataHelper.Parse(node, "RangeParam1", 0f);
+            RangeParam2 = (float)XMLDataHelper.Parse(node, "RangeParam2", 0f);
+            ConsumClass1 = (SkillModelDefine.ConsumClassType)((int)XMLDataHelper.Parse(node, "ConsumeClass1", 1));
+            ConsumType1 = (int)XMLDataHelper.Parse(node, "ConsumeType1", 0);
+            ConsumValue1 = (int)XMLDataHelper.Parse(node, "ConsumeValue1", 0);
+            ConsumClass2 = (SkillModelDefine.ConsumClassType)((int)XMLDataHelper.Parse(node, "ConsumeClass2", 1));
+            ConsumType2 = (int)XMLDataHelper.Parse(node, "ConsumeType2", 0);
+            ConsumValue2 = (int)XMLDataHelper.Parse(node, "ConsumeValue2", 0);
+            ReleaseSkillEffect = (int)XMLDataHelper.Parse(node, "GuideEffect", 0);
+            MobileShake = (int)XMLDataHelper.Parse(node, "ShakeEffect", 0);
+            StartEffect = (int)XMLDataHelper.Parse(node, "StartEffect", 0);
+            MaxUseTimes = (int)XMLDataHelper.Parse(node, "MaxTimes", 0);
 
             //技能生效效果
             string attr = "Effect";
@@ -570,7 +570,7 @@ namespace evvaRa.Skill
             // Effect1 then Effect3 stops at Effect1.
             while (null != node.Attributes[indexedValue])
             {
-                int seID = (int)XMLDataHelper.Parse(node, indexedValue, (object)0);
+                int seID = (int)XMLDataHelper.Parse(node, indexedValue, 0);
                 // Only positive ids are kept here, whereas the DeActEffect and PositiveEffect
                 // loops below keep zero and negative values too.
                 if (seID > 0)
@@ -585,7 +585,7 @@ namespace evvaRa.Skill
             indexedValue = string.Format("{0}{1}", attr1, index + 1);
             while (null != node.Attributes[indexedValue])
             {
-                int seID = (int)XMLDataHelper.Parse(node, indexedValue, (object)0);
+                int seID = (int)XMLDataHelper.Parse(node, indexedValue, 0);
                 m_SkillDeEffects.Add(seID);
                 index++;
                 indexedValue = string.Format("{0}{1}", attr1, index + 1);
@@ -597,7 +597,7 @@ namespace evvaRa.Skill
             indexedValue = string.Format("{0}{1}", attr2, index + 1);
             while (null != node.Attributes[indexedValue])
             {
-                int seID = (int)XMLDataHelper.Parse(node, indexedValue, (object)0);
+                int seID = (int)XMLDataHelper.Parse(node, indexedValue, 0);
                 m_SkillPositiveEffects.Add(seID);
                 index++;
                 indexedValue = string.Format("{0}{1}", attr2, index + 1);
@@ -630,12 +630,12 @@ namespace evvaRa.Skill
             if (uCommonAttackEffectTriggle < 0)
                 return;
 
-            float ratio = (float)uCommonAttackEffectTriggle / (float)1000;
+            float ratio = (float)uCommonAttackEffectTriggle / 1000f;
             m_listAttackPercent.Add(ratio);
 
             if (null == node.Attributes["EffectTriggle2"])
                 return;
-            string strCommonAttackAnimationTriggle = node.Attributes["EffectTriggle2"].Value.ToString();
+            string strCommonAttackAnimationTriggle = node.Attributes["EffectTriggle2"].Value;
             string[] subStrs = strCommonAttackAnimationTriggle.Split(new char[] { '|' });
             // Split always returns at least one element, even for an empty string. An empty
             // attribute therefore reaches ToInt32 with an empty string and throws.
@@ -645,13 +645,13 @@ namespace evvaRa.Skill
             for (int i = 0; i < subStrs.Length; i++)
             {
                 uCommonAttackEffectTriggle = System.Convert.ToInt32(subStrs[i]);
-                ratio = (float)uCommonAttackEffectTriggle / (float)100;
+                ratio = (float)uCommonAttackEffectTriggle / 100f;
                 m_listAttackPercent.Add(ratio);
             }
 
             if (null == node.Attributes["EffectTriggle3"])
                 return;
-            string strCommonAttackAnimationTriggle1 = node.Attributes["EffectTriggle3"].Value.ToString();
+            string strCommonAttackAnimationTriggle1 = node.Attributes["EffectTriggle3"].Value;
             string[] subStrs1 = strCommonAttackAnimationTriggle1.Split(new char[] { '|' });
             if (subStrs1.Length < 1)
                 return;
@@ -659,7 +659,7 @@ namespace evvaRa.Skill
             for (int i = 0; i < subStrs1.Length; i++)
             {
                 uCommonAttackEffectTriggle = System.Convert.ToInt32(subStrs1[i]);
-                ratio = (float)uCommonAttackEffectTriggle / (float)100;
+                ratio = (float)uCommonAttackEffectTriggle / 100f;
                 m_listAttackPercent.Add(ratio);
             }
         }
