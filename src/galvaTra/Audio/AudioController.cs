@@ -243,9 +243,8 @@ namespace galvaTra.Audio
         /// Called when a sound bundle finishes loading; it replays the request saved under the same
         /// path.
         /// </summary>
-        private void OnLoadSucAndPlayLoopSound(string strPath, AudioClip res)
+        private void OnLoadSucAndPlayLoopSound(string strPath, AudioClip clip)
         {
-            AudioClip clip = res as AudioClip;
             if (clip == null)
             {
                 Debug.LogError("not found sound res:" + strPath);
@@ -266,9 +265,8 @@ namespace galvaTra.Audio
             }
         }
 
-        private void OnLoadSucAndPlayOnceSound(string resName, AudioClip res)
+        private void OnLoadSucAndPlayOnceSound(string resName, AudioClip clip)
         {
-            AudioClip clip = res as AudioClip;
             if (clip == null)
             {
                 Debug.LogError("not found sound res");
@@ -277,7 +275,7 @@ namespace galvaTra.Audio
 
             // The clip is cached here so later requests find it through _GetClip without loading
             // again.
-            CacheMgr.AudioClipCacheMgr.Instance().CacheAudioClip(resName, res);
+            CacheMgr.AudioClipCacheMgr.Instance().CacheAudioClip(resName, clip);
 
             AudioPlayInfo audioPlayInfo = getAudioPlayInfo(resName);
             if (audioPlayInfo != null)
