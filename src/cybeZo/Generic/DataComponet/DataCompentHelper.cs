@@ -15,15 +15,13 @@ namespace cybeZo.Generic.DataComponet
         public static int CalulatValueByBasicRat(int iBaseValue, int iCurrValue, int iCalulatValue)
         {
             // Integer maths truncates: base 7 with 50 gives 350 / 100 = 3.
-            int iRetValue = iBaseValue * iCalulatValue / 100;
-            return iRetValue;
+            return iBaseValue * iCalulatValue / 100;
         }
 
         public static int CaluatValueByCurrRat(int iBaseValue, int iCurrValue,int iCalulatValue)
         {
             // Float maths then truncation toward zero: current 7 with 50 gives 3.5, then 3.
-            int iRetValue = (int)(iCurrValue * (iCalulatValue / 100.0f));
-            return iRetValue;
+            return (int)(iCurrValue * (iCalulatValue / 100.0f));
         }
 
         /// <summary>
