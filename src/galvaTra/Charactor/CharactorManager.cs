@@ -198,8 +198,8 @@ namespace galvaTra.Charactor
         /// </summary>
         public bool AddCharactor(T charactor)
         {
-            T b = FindCharactor(charactor.InstanceID);
-            if (b != null) return false;
+            T existing = FindCharactor(charactor.InstanceID);
+            if (existing != null) return false;
             m_listCharactors.Add(charactor);
             m_dicCharactors.Add(charactor.InstanceID, charactor);
             if (m_CallBackAddActor != null)
@@ -214,9 +214,9 @@ namespace galvaTra.Charactor
         /// </summary>
         public void RemoveCharactor(int instanceID)
         {
-            T b = FindCharactor(instanceID);
-            if (b == null) return;
-            RemoveCharactor(b);
+            T charactor = FindCharactor(instanceID);
+            if (charactor == null) return;
+            RemoveCharactor(charactor);
         }
 
         public void RemoveCharactor(T charactor)
