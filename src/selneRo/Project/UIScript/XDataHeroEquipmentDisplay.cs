@@ -13,14 +13,13 @@ namespace selneRo.Project.UIScript
 		private const int MaxEquipmentNum = 6;
 
 		/// <summary>
-		/// The three arrays start at 6 entries, matching MaxEquipmentNum; change all of them
-		/// together.
+		/// The three arrays start at MaxEquipmentNum entries each.
 		/// </summary>
-		public UISprite[] iconSprites = new UISprite[6];
+		public UISprite[] iconSprites = new UISprite[MaxEquipmentNum];
 
-		public UISprite[] iconFrameSprites = new UISprite[6];
+		public UISprite[] iconFrameSprites = new UISprite[MaxEquipmentNum];
 
-		public UILabel[] numLabels = new UILabel[6];
+		public UILabel[] numLabels = new UILabel[MaxEquipmentNum];
 
 		public XDataPlayerTag playerTag;
 

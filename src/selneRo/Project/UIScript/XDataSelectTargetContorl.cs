@@ -19,13 +19,13 @@ namespace selneRo.Project.UIScript
 		public GameObject objTouchAreaRoot;
 
 		/// <summary>
-		/// The three arrays start at 3 entries, matching MaxHeroNum; keep them the same size.
+		/// The three arrays start at MaxHeroNum entries each.
 		/// </summary>
-		public GameObject[] objHeroHead = new GameObject[3];
+		public GameObject[] objHeroHead = new GameObject[MaxHeroNum];
 
-		public XDataHeroBloodBar[] herosBloodBar = new XDataHeroBloodBar[3];
+		public XDataHeroBloodBar[] herosBloodBar = new XDataHeroBloodBar[MaxHeroNum];
 
-		public Animation[] herosHeadAnim = new Animation[3];
+		public Animation[] herosHeadAnim = new Animation[MaxHeroNum];
 
 		/// <summary>
 		/// Highlight, grey mask and lock icon are separate fields numbered 1 to 3, one per hero
