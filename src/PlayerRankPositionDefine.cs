@@ -1,4 +1,4 @@
-// Missing enum of XDataPlayerRankItem.rankPosition.
+// Enum of XDataPlayerRankItem.rankPosition.
 public enum PlayerRankPositionDefine
 {
 }

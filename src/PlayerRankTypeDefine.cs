@@ -1,4 +1,4 @@
-// Missing enum of XDataPlayerRankType.rankType.
+// Enum of XDataPlayerRankType.rankType.
 public enum PlayerRankTypeDefine
 {
 }

@@ -1,4 +1,4 @@
-// Missing enum of XDataTreasureAwardItemType.CurrentType.
+// Enum of XDataTreasureAwardItemType.CurrentType.
 public enum TreasureAwardType
 {
     Other,

@@ -1,4 +1,4 @@
-// Missing enum of XDataTreasureAwardItemType.CurrentResultType.
+// Enum of XDataTreasureAwardItemType.CurrentResultType.
 public enum TreasureResultType
 {
     ManyAward,

@@ -1,4 +1,4 @@
-// Missing enum of XDataUITipsDisplay.type.
+// Enum of XDataUITipsDisplay.type.
 public enum UITipsTypeDefine
 {
 }

@@ -1,4 +1,4 @@
-// Missing enum of XDataWarnDisplay.Type.
+// Enum of XDataWarnDisplay.Type.
 public enum WarnPlaceType
 {
 }

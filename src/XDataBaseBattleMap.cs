@@ -1,4 +1,4 @@
-// Missing holder base of the mini-map variants (XDataMiniMap_3v3, XDataMiniMap_God).
+// Holder base of the mini-map variants (XDataMiniMap_3v3, XDataMiniMap_God).
 using UnityEngine;
 
 public class XDataBaseBattleMap : MonoBehaviour

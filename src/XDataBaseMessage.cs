@@ -1,4 +1,4 @@
-// Missing holder base of the message panels (XDataMessageCheckPanel).
+// Holder base of the message panels (XDataMessageCheckPanel).
 using UnityEngine;
 
 public class XDataBaseMessage : XDataNGUIBasePanel

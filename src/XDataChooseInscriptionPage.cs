@@ -1,4 +1,4 @@
-// Missing holder of the inscription page chooser (XDataHeroGemManagePanel, XDataSelectHeroPanel).
+// Holder of the inscription page chooser (XDataHeroGemManagePanel, XDataSelectHeroPanel).
 using UnityEngine;
 
 public class XDataChooseInscriptionPage : MonoBehaviour

@@ -1,4 +1,4 @@
-// Missing holder of the equipped gem info (XDataHeroGemManagePanel).
+// Holder of the equipped gem info (XDataHeroGemManagePanel).
 using UnityEngine;
 
 public class XDataGemEquipInfo : MonoBehaviour

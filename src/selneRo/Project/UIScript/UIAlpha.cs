@@ -1,4 +1,4 @@
-// Missing component behind XDataSkillButtonController.buttonAlpha.
+// Component behind XDataSkillButtonController.buttonAlpha.
 using UnityEngine;
 
 namespace selneRo.Project.UIScript

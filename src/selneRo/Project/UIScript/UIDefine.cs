@@ -1,4 +1,4 @@
-// Missing part of UIDefine: the prefix of the UI prefab paths and the store panel prefab.
+// Part of UIDefine: the prefix of the UI prefab paths and the store panel prefab.
 namespace selneRo.Project.UIScript
 {
     public partial class UIDefine

@@ -1,4 +1,4 @@
-// Missing holder of the item price info on store and hero items.
+// Holder of the item price info on store and hero items.
 using UnityEngine;
 
 namespace selneRo.Project.UIScript
