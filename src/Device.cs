@@ -116,8 +116,7 @@ public class Device {
     public static int getPort() {
         int port = -1;
         if (Application.platform == RuntimePlatform.IPhonePlayer){
-            string port_str = _GetPort();
-            int.TryParse(port_str, out port);
+            int.TryParse(_GetPort(), out port);
         }
         return port;
     }

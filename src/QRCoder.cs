@@ -15,8 +15,7 @@ public class QRCoder{
 	}
 
 	public static string CreateQRImage(string aVeryLongURL, int qrcodeImageDimension){
-		string ret = klass.CallStatic<string> ("createQRImage",aVeryLongURL, qrcodeImageDimension); 
-		return ret;
+		return klass.CallStatic<string> ("createQRImage",aVeryLongURL, qrcodeImageDimension);
 	}
 
 	/// <summary>
