@@ -1,8 +1,6 @@
 using System.Runtime.Remoting;
 using selneRo.UI;
 using UnityEngine;
-using selneRo.UI;
-using UnityEngine;
 using selneRo;
 using selneRo.CodeUpdate;
 using selneRo.Core;
@@ -10,7 +8,6 @@ using selneRo.Core.ExpressionEvaluator;
 using selneRo.Net;
 using selneRo.SceneManagement;
 using selneRo.Unity;
-using selneRo.UI;
 using selneRo.UIInternal;
 using selneRo.Unity3D;
 

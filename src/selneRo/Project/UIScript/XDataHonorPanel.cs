@@ -10,7 +10,6 @@ using selneRo.Core.ExpressionEvaluator;
 using selneRo.Net;
 using selneRo.SceneManagement;
 using selneRo.Unity;
-using selneRo.UI;
 using selneRo.UIInternal;
 using selneRo.Unity3D;
 
