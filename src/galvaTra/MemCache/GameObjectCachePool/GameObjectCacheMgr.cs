@@ -101,7 +101,7 @@ namespace galvaTra.MemCache.GameObjectCachePool
             UnityEngine.Object obj = _GetObject(strResPath, initPosition, out pool, ab);
             if (obj != null)
             {
-                GameObject go = (object)obj as GameObject;
+                GameObject go = obj as GameObject;
                 if (go != null)
                 {
                     go.SetActive(true);
@@ -115,7 +115,7 @@ namespace galvaTra.MemCache.GameObjectCachePool
             UnityEngine.Object obj = _GetObject(strResPath, initPosition, out gcp, 0);
             if (obj != null)
             {
-                GameObject go = (object)obj as GameObject;
+                GameObject go = obj as GameObject;
                 if (go != null)
                 {
                     go.SetActive(true);
@@ -150,7 +150,7 @@ namespace galvaTra.MemCache.GameObjectCachePool
             //创建一个实物
             obj = UnityEngine.Object.Instantiate(obj, Vector3.zero, Quaternion.identity);
 
-            GameObject go = (object)obj as GameObject;
+            GameObject go = obj as GameObject;
             if (go != null)
             {
                 go.SetActive(false);
@@ -187,7 +187,7 @@ namespace galvaTra.MemCache.GameObjectCachePool
                 // control falls through and the object is destroyed like an untracked one.
                 if (m_dicPool[strResPath].Push(obj))
                 {
-                    GameObject go = (object)obj as GameObject;
+                    GameObject go = obj as GameObject;
                     if (go != null)
                     {
                         go.transform.position = Vector3.zero;
@@ -199,13 +199,13 @@ namespace galvaTra.MemCache.GameObjectCachePool
             }
 
             //如果找不到,那么仅仅是destroy这个对象
-            if ((object)obj is GameObject)
+            if (obj is GameObject)
             {
                 UnityEngine.Object.Destroy(obj);
             }
-            else if ((object)obj is Component)
+            else if (obj is Component)
             {
-                Component C = (object)obj as Component;
+                Component C = obj as Component;
                 UnityEngine.Object.Destroy(C.gameObject);
             }
 
@@ -239,9 +239,9 @@ namespace galvaTra.MemCache.GameObjectCachePool
             if (!m_dicPool.ContainsKey(strResPath))
             {
                 GameObjectCachPool pool = new GameObjectCachPool();
-                obj = (UnityEngine.Object)UnityEngine.Object.Instantiate(obj, Vector3.zero, Quaternion.identity);
+                obj = UnityEngine.Object.Instantiate(obj, Vector3.zero, Quaternion.identity);
                 pool.m_fCollidRadius = cybeZo.Helper.selneRoObjectUtility.GetBoundRaidusAndHeight(obj as GameObject, out pool.m_fcolliderHigh);
-                GameObject go = (object)obj as GameObject;
+                GameObject go = obj as GameObject;
                 if (go != null)
                 {
                     go.SetActive(false);
@@ -274,7 +274,7 @@ namespace galvaTra.MemCache.GameObjectCachePool
                     m_dicObjectMap.Add(obj.GetInstanceID(), strResPath);
                 }
 
-                GameObject go = (object)obj as GameObject;
+                GameObject go = obj as GameObject;
                 if (go != null)
                 {
                     go.transform.position = initPosition;
@@ -293,7 +293,7 @@ namespace galvaTra.MemCache.GameObjectCachePool
             //创建一个实物
             obj = UnityEngine.Object.Instantiate(obj, initPosition, Quaternion.identity);
 
-            GameObject go1 = (object)obj as GameObject;
+            GameObject go1 = obj as GameObject;
             if (go1 != null)
             {
                 go1.SetActive(false);
