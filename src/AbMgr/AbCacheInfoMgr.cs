@@ -49,8 +49,7 @@ namespace AbMgr
         {
             for (int i = list.Count - 1; i >= 0; i--)
             {
-                AbCacheInfo pInfo = list[i];
-                pInfo.Release();
+                list[i].Release();
             }
             list.Clear();
         }

@@ -570,8 +570,7 @@ namespace AbMgr
             int idx = path.LastIndexOf('/');
             string filepath = path.Substring(0, idx);
             idx = filepath.IndexOf('/') + 1;
-            string key = filepath.Substring(0, idx) + "Sound_" + filepath.Substring(idx);
-            return key;
+            return filepath.Substring(0, idx) + "Sound_" + filepath.Substring(idx);
         }
         /// <summary>
         /// Example: "Sound/Ui/click" yields "click"; with no '/' it logs and returns an empty
@@ -586,8 +585,7 @@ namespace AbMgr
                 return "";
             }
             idx += 1;
-            string assetName = path.Substring(idx);
-            return assetName;
+            return path.Substring(idx);
         }
 
 

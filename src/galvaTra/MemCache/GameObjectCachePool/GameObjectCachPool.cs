@@ -66,8 +66,7 @@ namespace galvaTra.MemCache.GameObjectCachePool
 					}
 				}
 
-				Object pTemp = UnityEngine.GameObject.Instantiate(m_listPool[0]);
-				return pTemp;
+				return UnityEngine.GameObject.Instantiate(m_listPool[0]);
 			}
 		}
 

@@ -64,8 +64,7 @@ namespace galvaTra.MemCache.GameObjectCachePool
 
         public GameObject CreatCharactorInstanceByPrefab(GameObject prefab)
         {
-            GameObject go = (GameObject)UnityEngine.Object.Instantiate(prefab);
-            return go;
+            return (GameObject)UnityEngine.Object.Instantiate(prefab);
         }
 
         public UnityEngine.Object GetObject(string strResPath, Vector3 initPosition, bool bCache)
