@@ -124,29 +124,29 @@ namespace AbMgr
         {
             for (int i = 0; i < ls.Count; i++)
             {
-				ABDependenceData pInfo1 = ls[i];
-				ABDependenceData pInfo2 = find(pInfo1.srcRes);
+				ABDependenceData pInfoNew = ls[i];
+				ABDependenceData pInfoOld = find(pInfoNew.srcRes);
 
                 // Records tagged 0 are skipped; only tagged entries are merged.
-                if (pInfo1.tag == 0)  // 无更新
+                if (pInfoNew.tag == 0)  // 无更新
                 {
-                   Debug.LogError("Not update: " + pInfo1.srcRes);
+                   Debug.LogError("Not update: " + pInfoNew.srcRes);
                     continue;
                 }
 
-                if (pInfo2 != null)
+                if (pInfoOld != null)
                 {
-                    pInfo2.Update(pInfo1, bRedefineTag);
+                    pInfoOld.Update(pInfoNew, bRedefineTag);
                 }
                 else
                 {
                     if (bRedefineTag)
                     {
-                        pInfo1.tag = '\u0001';
+                        pInfoNew.tag = '\u0001';
                     }
 					// Throws on a duplicate srcRes within ls, since the key is added without a
 					// check.
-					dict.Add(pInfo1.srcRes, pInfo1);
+					dict.Add(pInfoNew.srcRes, pInfoNew);
                 }
             }
         }
@@ -212,11 +212,11 @@ namespace AbMgr
                 DevDebug.LogWarning("readUpdateListFromMS: Load: not exist root" );
                 return;
             }
-            XmlAttribute richVer = root.Attributes["Ver"];
-            if (richVer != null)
+            XmlAttribute attrVer = root.Attributes["Ver"];
+            if (attrVer != null)
             {
                 // Overflow or non-numeric text throws here and is not caught.
-                ver = short.Parse(richVer.Value);
+                ver = short.Parse(attrVer.Value);
             }
 
             XmlNodeList nodelist = xmldoc.GetElementsByTagName("res");
@@ -235,12 +235,12 @@ namespace AbMgr
                 {
                     ABDependenceData pInfo = new ABDependenceData();                           
                     pInfo.srcRes = collection["Src"].Value;
-                    XmlAttribute richDep = collection["Dep"];
-                    pInfo.dependenceRes = (richDep == null ? "" : richDep.Value);
-                    XmlAttribute richCRC = collection["crc"];
-                    pInfo.crc = (richCRC == null ? "" : richCRC.Value);
-                    XmlAttribute richVerInside = collection["Ver"];
-                    pInfo.ver = (richVerInside == null ? (short)0 : ParseVer(richVerInside.Value));
+                    XmlAttribute attrDep = collection["Dep"];
+                    pInfo.dependenceRes = (attrDep == null ? "" : attrDep.Value);
+                    XmlAttribute attrCrc = collection["crc"];
+                    pInfo.crc = (attrCrc == null ? "" : attrCrc.Value);
+                    XmlAttribute attrResVer = collection["Ver"];
+                    pInfo.ver = (attrResVer == null ? (short)0 : ParseVer(attrResVer.Value));
 					pInfo.verRaw = pInfo.ver;
                     // A duplicate Src in the file throws ArgumentException.
                     dict.Add(pInfo.srcRes, pInfo);                                              

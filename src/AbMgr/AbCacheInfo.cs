@@ -206,13 +206,13 @@ namespace AbMgr
             listCallBack.Add(callBackFun);
         }
 
-        private void addCommon(AbCacheInfo pp)
+        private void addCommon(AbCacheInfo pCommon)
         {
             if(listCommons == null)
             {
                 listCommons = new AbCacheInfoGroup();
             }
-            listCommons.Add(pp, false);
+            listCommons.Add(pCommon, false);
         }
 
         public void BuildCommonList(AbCacheInfoGroup pComm)
@@ -279,7 +279,7 @@ namespace AbMgr
         /// Returns the existing entry when the name is known; bCommon only applies the first time,
         /// and later calls just add callbacks.
         /// </summary>
-        public static AbCacheInfo NewCacheAb(string resName, bool bCommon, NotifyHandlerString callBackFun, UnityAction<AssetBundle> act2)
+        public static AbCacheInfo NewCacheAb(string resName, bool bCommon, NotifyHandlerString callBackFun, UnityAction<AssetBundle> act)
         {
             AbCacheInfo pInfo = AbCacheInfoMgr.Instance.Find(resName);  
 
@@ -299,8 +299,8 @@ namespace AbMgr
             }
             if(callBackFun!=null)
                 pInfo.addCB(callBackFun);
-            if(act2!=null)
-                pInfo.addAction(act2);
+            if(act!=null)
+                pInfo.addAction(act);
             return pInfo;
         }
 

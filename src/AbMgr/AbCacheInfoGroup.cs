@@ -56,11 +56,11 @@ namespace AbMgr
         {
             if (bCheck)
             {
-                AbCacheInfo ml = m_listCacheInfo.Find((AbCacheInfo data) =>
+                AbCacheInfo pFound = m_listCacheInfo.Find((AbCacheInfo data) =>
                 {
                     return data == info;
                 });
-                if (ml != null)
+                if (pFound != null)
                     return;
             }
             info.Retain();

@@ -32,9 +32,9 @@ namespace AbMgr
 
         static int s_TaskID = 1;
 
-        public AbResLoadTask(BaseAbResLoad pp)
+        public AbResLoadTask(BaseAbResLoad pLoadAgent)
         {
-            m_LoadAgent = pp;
+            m_LoadAgent = pLoadAgent;
             m_TaskId = s_TaskID++;
         }
 
@@ -193,8 +193,8 @@ namespace AbMgr
                 {
                     string model = pInfo.getModelKey();
                     int newVer = TSingleton<ABDependenceDataMgr>.GetInstance().GetResVer(model);
-                    string dirEffect = BaseAbResLoad.cacheDir(model);
-                    string pathAb = dirEffect + model + ".unity3d";
+                    string dir = BaseAbResLoad.cacheDir(model);
+                    string pathAb = dir + model + ".unity3d";
                     pInfo.isLoading = 1;   // LoadState  0 未加载  1： 正在加载  2： 已经加载
                     // The version is the cache key: a higher version from the dependence data
                     // forces a fresh download instead of the cached copy.

@@ -272,8 +272,8 @@ namespace AbMgr
                     if (FS.m_ResourceABs[i] != null)
                     {
                         ABDependenceData pDep = TSingleton<ABDependenceDataMgr>.GetInstance().GetData(mods[i]);
-                        bool bNot = pDep != null ? !(pDep.tag == 3) : false;
-                        if (bNot)
+                        bool bNotChanged = pDep != null ? !(pDep.tag == 3) : false;
+                        if (bNotChanged)
                         {
                             Debug.Log("ignore: " + mods[i]);
                             continue;
@@ -293,8 +293,8 @@ namespace AbMgr
                     prefix = m_dirResOut;
                     if (prefix.StartsWith(FILE_PREFIX))
                     {
-                        string tt = (prefix + assetName + ".unity3d").Substring(FILE_PREFIX.Length);
-                        if (!File.Exists(tt) && !Directory.Exists(tt))
+                        string localPath = (prefix + assetName + ".unity3d").Substring(FILE_PREFIX.Length);
+                        if (!File.Exists(localPath) && !Directory.Exists(localPath))
                         {
                             prefix = null;
                         }
@@ -710,12 +710,12 @@ namespace AbMgr
             string pathAb = cacheDir(ac.resName) + ac.resName + ".unity3d";
             int newVer = TSingleton<ABDependenceDataMgr>.GetInstance().GetResVer(ac.resName);
             ac.isLoading = 1;
-            WWW bundle = WWW.LoadFromCacheOrDownload(pathAb, newVer);
-            yield return bundle;
+            WWW www = WWW.LoadFromCacheOrDownload(pathAb, newVer);
+            yield return www;
             ac.isLoading = 2;
-            if (bundle.assetBundle != null)
+            if (www.assetBundle != null)
             {
-                ac.doPostLoad(ac.resName, bundle.assetBundle);
+                ac.doPostLoad(ac.resName, www.assetBundle);
             }
             else
             {
@@ -730,8 +730,8 @@ namespace AbMgr
         /// </summary>
         public GameObject LoadCacheModel(string modelAb, NotifyHandlerString nf)
         {
-            GameObjectCachPool pooll = null;
-            GameObject pObj = TSingleton<GameObjectCacheMgr>.GetInstance().GetPoolObject(modelAb, Vector3.zero, out pooll) as GameObject;
+            GameObjectCachPool pool = null;
+            GameObject pObj = TSingleton<GameObjectCacheMgr>.GetInstance().GetPoolObject(modelAb, Vector3.zero, out pool) as GameObject;
             if (pObj == null && FS.IS_AB)
             {
                 pushLoadTask(modelAb, nf);
