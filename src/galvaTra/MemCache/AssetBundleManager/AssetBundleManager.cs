@@ -74,9 +74,9 @@ namespace galvaTra.MemCache.AssetBundleManager
 			if (m_dicAssets.ContainsKey(strPackName))
 				return m_dicAssets[strPackName];
 
-			AssetBundleReader rder = new AssetBundleReader(strPackName);
-			m_dicAssets.Add(strPackName, rder);
-			return rder;
+			AssetBundleReader reader = new AssetBundleReader(strPackName);
+			m_dicAssets.Add(strPackName, reader);
+			return reader;
 		}
 	}
 

@@ -87,10 +87,10 @@ namespace galvaTra.MemCache.GameObjectCachePool
             //如果不缓存,那么直接返回这个类型
             if (!bCache)
             {
-                UnityEngine.Object UIPrefab = ab != 4 ? cybeZo.FS.Load(strResPath) : cybeZo.FS.LoadUI(strResPath);
-                if (UIPrefab != null)
+                UnityEngine.Object prefab = ab != 4 ? cybeZo.FS.Load(strResPath) : cybeZo.FS.LoadUI(strResPath);
+                if (prefab != null)
                 {
-                    return UnityEngine.Object.Instantiate(UIPrefab, initPosition, Quaternion.identity);
+                    return UnityEngine.Object.Instantiate(prefab, initPosition, Quaternion.identity);
                 }
                 return null;
             }
