@@ -372,7 +372,7 @@ namespace AbMgr
         /// </summary>
         void onLoadSceneAB(string path, NotifyHandlerString callBack, bool allowSceneActivation, AssetBundle ab)
         {
-            AbResMgr.AbSceneInfo pABInfo = new AbResMgr.AbSceneInfo();
+            AbSceneInfo pABInfo = new AbSceneInfo();
             pABInfo.ab = ab;
             pABInfo.allowSceneActivation = allowSceneActivation;
 
@@ -453,7 +453,7 @@ namespace AbMgr
             }
             else
             {
-                AbResMgr.AbResInfo pABInfo = new AbResMgr.AbResInfo();
+                AbResInfo pABInfo = new AbResInfo();
                 pABInfo.listCallBackTextAsset.Add(callBack);
                 m_dictResLoading.Add(path, pABInfo);
                 pABInfo = null;
@@ -510,7 +510,7 @@ namespace AbMgr
             }
             else
             {
-                AbResMgr.AbSoundInfo pABInfo = new AbResMgr.AbSoundInfo();
+                AbSoundInfo pABInfo = new AbSoundInfo();
                 pABInfo.listCallBack.Add(callBack);
                 pABInfo.listPath.Add(path);
                 m_dictSound.Add(key, pABInfo);

@@ -32,7 +32,7 @@ namespace CacheMgr
 
             return _instance;
         }
-        AudioClipCacheMgr.AudioClipData getCacheData(string resName)
+        AudioClipData getCacheData(string resName)
         {
             for (int i = 0; i < m_listCache.Count; ++i)
             {
@@ -48,7 +48,7 @@ namespace CacheMgr
         /// </summary>
         public AudioClip GetAudioCip(string resName)
         {
-            AudioClipCacheMgr.AudioClipData data = getCacheData(resName);
+            AudioClipData data = getCacheData(resName);
             if (data != null)
             {
                 return data.res;
@@ -61,10 +61,10 @@ namespace CacheMgr
         /// </summary>
         public void CacheAudioClip(string resName, AudioClip res)
         {
-            AudioClipCacheMgr.AudioClipData data = getCacheData(resName);
+            AudioClipData data = getCacheData(resName);
             if (data == null)
             {
-                data = new AudioClipCacheMgr.AudioClipData();
+                data = new AudioClipData();
                 data.resName = resName;
                 data.res = res;
                 m_listCache.Add(data);
